@@ -41,9 +41,9 @@ namespace Branonor.KronoDesk.Service.Common
             {
                 if (value != _traceEnabled)
                 {
-                    if (value) Info("Turning trace logging on.");
-                    else Info("Turning trace logging off.");
+                    if (!value) Info("Turning trace logging off.");
                     _traceEnabled = value;
+                    if (value) Info("Turning trace logging on.");
                 }
             }
         }
