@@ -6,6 +6,9 @@ namespace Branonor.Example
         public static void Main()
         {
             KronoDeskExample.Run();
+            SpiraKronoExample.Run();
+            DataModelExample.Run();
+            ElsaLixExample.Run();
         }
     }
 }

@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.ComponentModel.DataAnnotations;
-using Branonor.ElsaLix.Common;
 
 namespace Branonor.ElsaLix.DataModel
 {

@@ -2487,7 +2487,7 @@ namespace Branonor.ElsaLix.DataModel
             {
                 // Only these four test case statuses count as active. Any other TestCaseStatusId
                 // returns false, and the execution status plays no part in the result.
-                return (this.TestCaseStatusId == (int)TestCaseManager.TestCaseStatusEnum.Approved || this.TestCaseStatusId == (int)TestCaseManager.TestCaseStatusEnum.ReadyForReview || this.TestCaseStatusId == (int)TestCaseManager.TestCaseStatusEnum.Draft || this.TestCaseStatusId == (int)TestCaseManager.TestCaseStatusEnum.Rejected);
+                return (this.TestCaseStatusId == (int)TestCase.TestCaseStatusEnum.Approved || this.TestCaseStatusId == (int)TestCase.TestCaseStatusEnum.ReadyForReview || this.TestCaseStatusId == (int)TestCase.TestCaseStatusEnum.Draft || this.TestCaseStatusId == (int)TestCase.TestCaseStatusEnum.Rejected);
             }
         }
     }

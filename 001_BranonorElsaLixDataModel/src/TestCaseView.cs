@@ -2518,13 +2518,13 @@ namespace Branonor.ElsaLix.DataModel
         {
             get
             {
-                // Returns true for exactly six statuses: Approved, NeedsReview, Draft, Active,
-                // Rejected and Failed. Any other TestCaseStatusId gives false, including a value
+                // Returns true for exactly four statuses: Approved, ReadyForReview, Draft and
+                // Rejected. Any other TestCaseStatusId gives false, including a value
                 // with no matching enum member. A status added to the enum is not active until it
                 // is listed here.
-                return (TestCaseStatusId == (int)TestCase.TestCaseStatusEnum.Approved || TestCaseStatusId == (int)TestCase.TestCaseStatusEnum.NeedsReview ||
-                    TestCaseStatusId == (int)TestCase.TestCaseStatusEnum.Draft || TestCaseStatusId == (int)TestCase.TestCaseStatusEnum.Active || 
-                    TestCaseStatusId == (int)TestCase.TestCaseStatusEnum.Rejected || TestCaseStatusId == (int)TestCase.TestCaseStatusEnum.Failed);
+                return (TestCaseStatusId == (int)TestCase.TestCaseStatusEnum.Approved || TestCaseStatusId == (int)TestCase.TestCaseStatusEnum.ReadyForReview ||
+                    TestCaseStatusId == (int)TestCase.TestCaseStatusEnum.Draft ||
+                    TestCaseStatusId == (int)TestCase.TestCaseStatusEnum.Rejected);
             }
         }
     }

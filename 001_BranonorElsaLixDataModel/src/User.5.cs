@@ -8,7 +8,6 @@ namespace Branonor.ElsaLix.DataModel {
     // its related records (each with a back-reference to the user) serialize once instead of
     // recursing. The KnownType list lets DataContractSerializer resolve every related entity type
     // that can appear in this graph.
-    [DataContractAttribute(IsReference=true)]
     [KnownType(typeof(DashboardUserPersonalization))]
     [KnownType(typeof(UserCollectionEntry))]
     [KnownType(typeof(UserProfile))]
@@ -83,7 +82,25 @@ namespace Branonor.ElsaLix.DataModel {
         /// subscribe to for cascade deletes. The collection setters and OnPropertyChanged read it
         /// without a null check.
         /// </summary>
-        public ObjectChangeTracker ChangeTracker { get; set; }
+        [DataMember]
+        public ObjectChangeTracker ChangeTracker {
+            get {
+                if ((_changeTracker == null)) {
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+                return _changeTracker;
+            }
+            set {
+                if ((_changeTracker != null)) {
+                    _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                }
+                _changeTracker = value;
+                if ((_changeTracker != null)) {
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+            }
+        }
 
         private TrackableCollection<ProjectTeamUser> _projectTeams;
         [DataMember]

@@ -1014,23 +1014,6 @@ namespace Branonor.ElsaLix.DataModel
         private TrackableCollection<UserRecentArtifact> _recentArtifacts;
         private TrackableCollection<UserRecentProject> _recentProjects;
         private TrackableCollection<SystemHistoryChangeset> _globalHistoryChangeSets;
-        private TrackableCollection<ProjectTeamUser> _projectTeams;
-        private TrackableCollection<BoardSavedView> _savedBoardViews;
-        private TrackableCollection<PortfolioUser> _portfolioMembership;
-        private TrackableCollection<SessionHistory> _sessionHistory;
-        private TrackableCollection<PortfolioMilestone> _createdPortfolioMilestones;
-        private TrackableCollection<PortfolioMilestone> _ownedPortfolioMilestones;
-        private TrackableCollection<PortfolioRequirement> _createdPortfolioRequirements;
-        private TrackableCollection<PortfolioRequirement> _ownedPortfolioRequirements;
-        private TrackableCollection<ProjectGroupMilestone> _createdProjectGroupMilestones;
-        private TrackableCollection<ProjectGroupMilestone> _ownedProjectGroupMilestones;
-        private TrackableCollection<ProjectGroupRequirement> _createdProjectGroupRequirements;
-        private TrackableCollection<ProjectGroupRequirement> _ownedProjectGroupRequirements;
-        private TrackableCollection<UserSystemArtifactField> _systemArtifactFields;
-        private TrackableCollection<UserSystemCustomPropertyField> _systemCustomPropertyFields;
-        private TrackableCollection<ProjectGroupRequirementUser> _projectGroupRequirementHierarchy;
-        private TrackableCollection<Team> _teamsAdministrated;
-        private TrackableCollection<PluginStorage> _tST_PLUGIN_STORAGE;
         /// <summary>
         /// Tracker backing field. The setters above call ChangeTracker unconditionally and expect
         /// it to be available whenever a property is assigned.

@@ -1,12 +1,12 @@
 namespace Branonor.ElsaLix.Common {
     using System;
-    using System.Data.Objects;
+    using System.Data.Entity.Core.Objects;
     
     
     /// <summary>
     /// There are no comments for ElsaLixEntities in the schema.
     /// </summary>
-    public partial class ElsaLixEntities : global::System.Data.Objects.ObjectContext
+    public partial class ElsaLixEntities : global::System.Data.Entity.Core.Objects.ObjectContext
     {
         #region Function Imports
 

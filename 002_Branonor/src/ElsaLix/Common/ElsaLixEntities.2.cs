@@ -1,7 +1,7 @@
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data.Common;
-using System.Data.EntityClient;
-using System.Data.Metadata.Edm;
+using System.Data.Entity.Core.EntityClient;
+using System.Data.Entity.Core.Metadata.Edm;
 using Branonor.ElsaLix.DataModel;
 
 namespace Branonor.ElsaLix.Common
@@ -58,7 +58,7 @@ namespace Branonor.ElsaLix.Common
         /// filled from the row. Entities that do not implement IObjectWithChangeTracker are left
         /// untouched.
         /// </summary>
-        void HandleObjectMaterialized(object sender, System.Data.Objects.ObjectMaterializedEventArgs e)
+        void HandleObjectMaterialized(object sender, System.Data.Entity.Core.Objects.ObjectMaterializedEventArgs e)
         {
             IObjectWithChangeTracker changeTrackingEntity = e.Entity as IObjectWithChangeTracker;
             if (changeTrackingEntity != null)

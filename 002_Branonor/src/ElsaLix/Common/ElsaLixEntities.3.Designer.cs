@@ -1,7 +1,7 @@
 #pragma warning disable 1591
 
 using System;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace Branonor.ElsaLix.Common
 {

@@ -1,4 +1,4 @@
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 
 using Branonor.ElsaLix.DataModel;
 
@@ -12,7 +12,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the SavedFilters EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<SavedFilter> SavedFilters
+        public System.Data.Entity.Core.Objects.ObjectSet<SavedFilter> SavedFilters
         {
             // The set is created on the first read and cached in the field for the life of this
             // context. Later reads return the same instance, so every query through it shares this
@@ -30,7 +30,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the SavedFilterEntries EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<SavedFilterEntry> SavedFilterEntries
+        public System.Data.Entity.Core.Objects.ObjectSet<SavedFilterEntry> SavedFilterEntries
         {
             get
             {
@@ -44,7 +44,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the Tasks EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<Task> Tasks
+        public System.Data.Entity.Core.Objects.ObjectSet<Task> Tasks
         {
             get
             {
@@ -57,7 +57,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TaskPriorities EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TaskPriority> TaskPriorities
+        public System.Data.Entity.Core.Objects.ObjectSet<TaskPriority> TaskPriorities
         {
             get
             {
@@ -68,7 +68,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TaskStati EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TaskStatus> TaskStati
+        public System.Data.Entity.Core.Objects.ObjectSet<TaskStatus> TaskStati
         {
             get
             {
@@ -81,7 +81,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TaskTypes EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TaskType> TaskTypes
+        public System.Data.Entity.Core.Objects.ObjectSet<TaskType> TaskTypes
         {
             get
             {
@@ -92,7 +92,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TaskWorkflows EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TaskWorkflow> TaskWorkflows
+        public System.Data.Entity.Core.Objects.ObjectSet<TaskWorkflow> TaskWorkflows
         {
             get
             {
@@ -103,7 +103,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TaskWorkflowCustomProperties EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TaskWorkflowCustomProperty> TaskWorkflowCustomProperties
+        public System.Data.Entity.Core.Objects.ObjectSet<TaskWorkflowCustomProperty> TaskWorkflowCustomProperties
         {
             get
             {
@@ -114,7 +114,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TaskWorkflowFields EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TaskWorkflowField> TaskWorkflowFields
+        public System.Data.Entity.Core.Objects.ObjectSet<TaskWorkflowField> TaskWorkflowFields
         {
             get
             {
@@ -125,7 +125,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TaskWorkflowTransitions EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TaskWorkflowTransition> TaskWorkflowTransitions
+        public System.Data.Entity.Core.Objects.ObjectSet<TaskWorkflowTransition> TaskWorkflowTransitions
         {
             get
             {
@@ -136,7 +136,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TaskWorkflowTransitionRoles EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TaskWorkflowTransitionRole> TaskWorkflowTransitionRoles
+        public System.Data.Entity.Core.Objects.ObjectSet<TaskWorkflowTransitionRole> TaskWorkflowTransitionRoles
         {
             get
             {
@@ -151,7 +151,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TasksView EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TaskView> TasksView
+        public System.Data.Entity.Core.Objects.ObjectSet<TaskView> TasksView
         {
             get
             {
@@ -164,7 +164,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ProjectTaskProgressEntriesView EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ProjectTaskProgressEntryView> ProjectTaskProgressEntriesView
+        public System.Data.Entity.Core.Objects.ObjectSet<ProjectTaskProgressEntryView> ProjectTaskProgressEntriesView
         {
             get
             {
@@ -176,7 +176,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TaskFoldersHierarchyView EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TaskFolderHierarchyView> TaskFoldersHierarchyView
+        public System.Data.Entity.Core.Objects.ObjectSet<TaskFolderHierarchyView> TaskFoldersHierarchyView
         {
             get
             {
@@ -189,7 +189,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the Messages EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<Message> Messages
+        public System.Data.Entity.Core.Objects.ObjectSet<Message> Messages
         {
             get
             {
@@ -202,7 +202,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the R_CustomListValues EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<R_CustomListValue> R_CustomListValues
+        public System.Data.Entity.Core.Objects.ObjectSet<R_CustomListValue> R_CustomListValues
         {
             get
             {
@@ -215,7 +215,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the R_CustomLists EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<R_CustomList> R_CustomLists
+        public System.Data.Entity.Core.Objects.ObjectSet<R_CustomList> R_CustomLists
         {
             get
             {
@@ -226,7 +226,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the R_CustomPropertyDefinitions EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<R_CustomPropertyDefinition> R_CustomPropertyDefinitions
+        public System.Data.Entity.Core.Objects.ObjectSet<R_CustomPropertyDefinition> R_CustomPropertyDefinitions
         {
             get
             {
@@ -237,7 +237,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the R_ReleaseTestCases EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<R_ReleaseTestCase> R_ReleaseTestCases
+        public System.Data.Entity.Core.Objects.ObjectSet<R_ReleaseTestCase> R_ReleaseTestCases
         {
             get
             {
@@ -248,7 +248,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the R_RequirementTestCases EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<R_RequirementTestCase> R_RequirementTestCases
+        public System.Data.Entity.Core.Objects.ObjectSet<R_RequirementTestCase> R_RequirementTestCases
         {
             get
             {
@@ -259,7 +259,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the R_TestSetTestCases EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<R_TestSetTestCase> R_TestSetTestCases
+        public System.Data.Entity.Core.Objects.ObjectSet<R_TestSetTestCase> R_TestSetTestCases
         {
             get
             {
@@ -270,7 +270,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TaraVaultProjects EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TaraVaultProject> TaraVaultProjects
+        public System.Data.Entity.Core.Objects.ObjectSet<TaraVaultProject> TaraVaultProjects
         {
             get
             {
@@ -283,7 +283,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TaraVaultUsers EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TaraVaultUser> TaraVaultUsers
+        public System.Data.Entity.Core.Objects.ObjectSet<TaraVaultUser> TaraVaultUsers
         {
             get
             {
@@ -294,7 +294,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the Incidents EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<Incident> Incidents
+        public System.Data.Entity.Core.Objects.ObjectSet<Incident> Incidents
         {
             get
             {
@@ -305,7 +305,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the IncidentPriorities EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<IncidentPriority> IncidentPriorities
+        public System.Data.Entity.Core.Objects.ObjectSet<IncidentPriority> IncidentPriorities
         {
             get
             {
@@ -316,7 +316,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the IncidentResolutions EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<IncidentResolution> IncidentResolutions
+        public System.Data.Entity.Core.Objects.ObjectSet<IncidentResolution> IncidentResolutions
         {
             get
             {
@@ -327,7 +327,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the IncidentSeverities EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<IncidentSeverity> IncidentSeverities
+        public System.Data.Entity.Core.Objects.ObjectSet<IncidentSeverity> IncidentSeverities
         {
             get
             {
@@ -338,7 +338,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the IncidentsView EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<IncidentView> IncidentsView
+        public System.Data.Entity.Core.Objects.ObjectSet<IncidentView> IncidentsView
         {
             get
             {
@@ -352,7 +352,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TaraVaultTypes EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TaraVaultType> TaraVaultTypes
+        public System.Data.Entity.Core.Objects.ObjectSet<TaraVaultType> TaraVaultTypes
         {
             get
             {
@@ -363,7 +363,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TestCaseIncidentsView EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TestCaseIncidentView> TestCaseIncidentsView
+        public System.Data.Entity.Core.Objects.ObjectSet<TestCaseIncidentView> TestCaseIncidentsView
         {
             get
             {
@@ -374,7 +374,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TestRunIncidentsView EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TestRunIncidentView> TestRunIncidentsView
+        public System.Data.Entity.Core.Objects.ObjectSet<TestRunIncidentView> TestRunIncidentsView
         {
             get
             {
@@ -385,7 +385,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TestSetIncidentsView EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TestSetIncidentView> TestSetIncidentsView
+        public System.Data.Entity.Core.Objects.ObjectSet<TestSetIncidentView> TestSetIncidentsView
         {
             get
             {
@@ -396,7 +396,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TestStepIncidentsView EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TestStepIncidentView> TestStepIncidentsView
+        public System.Data.Entity.Core.Objects.ObjectSet<TestStepIncidentView> TestStepIncidentsView
         {
             get
             {
@@ -407,7 +407,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ArtifactSourceCodeFiles EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ArtifactSourceCodeFile> ArtifactSourceCodeFiles
+        public System.Data.Entity.Core.Objects.ObjectSet<ArtifactSourceCodeFile> ArtifactSourceCodeFiles
         {
             get
             {
@@ -418,7 +418,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ArtifactSourceCodeRevisions EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ArtifactSourceCodeRevision> ArtifactSourceCodeRevisions
+        public System.Data.Entity.Core.Objects.ObjectSet<ArtifactSourceCodeRevision> ArtifactSourceCodeRevisions
         {
             get
             {
@@ -429,7 +429,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the VersionControlProjects EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<VersionControlProject> VersionControlProjects
+        public System.Data.Entity.Core.Objects.ObjectSet<VersionControlProject> VersionControlProjects
         {
             get
             {
@@ -440,7 +440,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the VersionControlSystems EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<VersionControlSystem> VersionControlSystems
+        public System.Data.Entity.Core.Objects.ObjectSet<VersionControlSystem> VersionControlSystems
         {
             get
             {
@@ -451,7 +451,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ArtifactLinks EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ArtifactLink> ArtifactLinks
+        public System.Data.Entity.Core.Objects.ObjectSet<ArtifactLink> ArtifactLinks
         {
             get
             {
@@ -462,7 +462,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ArtifactLinkTypes EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ArtifactLinkType> ArtifactLinkTypes
+        public System.Data.Entity.Core.Objects.ObjectSet<ArtifactLinkType> ArtifactLinkTypes
         {
             get
             {
@@ -473,7 +473,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ArtifactAttachmentsView EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ArtifactAttachmentView> ArtifactAttachmentsView
+        public System.Data.Entity.Core.Objects.ObjectSet<ArtifactAttachmentView> ArtifactAttachmentsView
         {
             get
             {
@@ -487,7 +487,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ArtifactLinksView EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ArtifactLinkView> ArtifactLinksView
+        public System.Data.Entity.Core.Objects.ObjectSet<ArtifactLinkView> ArtifactLinksView
         {
             get
             {
@@ -498,7 +498,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the RequirementIncidentsView EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<RequirementIncidentView> RequirementIncidentsView
+        public System.Data.Entity.Core.Objects.ObjectSet<RequirementIncidentView> RequirementIncidentsView
         {
             get
             {
@@ -509,7 +509,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the BuildsView EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<BuildView> BuildsView
+        public System.Data.Entity.Core.Objects.ObjectSet<BuildView> BuildsView
         {
             get
             {
@@ -520,7 +520,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TestCaseParameters EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TestCaseParameter> TestCaseParameters
+        public System.Data.Entity.Core.Objects.ObjectSet<TestCaseParameter> TestCaseParameters
         {
             get
             {
@@ -531,7 +531,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the DataTools_Releases EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<DataTools_Release> DataTools_Releases
+        public System.Data.Entity.Core.Objects.ObjectSet<DataTools_Release> DataTools_Releases
         {
             get
             {
@@ -544,7 +544,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the DataTools_Requirements EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<DataTools_Requirement> DataTools_Requirements
+        public System.Data.Entity.Core.Objects.ObjectSet<DataTools_Requirement> DataTools_Requirements
         {
             get
             {
@@ -555,7 +555,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ProjectResourcesView EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ProjectResourceView> ProjectResourcesView
+        public System.Data.Entity.Core.Objects.ObjectSet<ProjectResourceView> ProjectResourcesView
         {
             get
             {
@@ -566,7 +566,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the Sessions EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<Session> Sessions
+        public System.Data.Entity.Core.Objects.ObjectSet<Session> Sessions
         {
             get
             {
@@ -577,7 +577,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ArtifactAttachments EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ArtifactAttachment> ArtifactAttachments
+        public System.Data.Entity.Core.Objects.ObjectSet<ArtifactAttachment> ArtifactAttachments
         {
             get
             {
@@ -588,7 +588,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the Attachments EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<Attachment> Attachments
+        public System.Data.Entity.Core.Objects.ObjectSet<Attachment> Attachments
         {
             get
             {
@@ -601,7 +601,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the AttachmentTypes EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<AttachmentType> AttachmentTypes
+        public System.Data.Entity.Core.Objects.ObjectSet<AttachmentType> AttachmentTypes
         {
             get
             {
@@ -612,7 +612,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the AttachmentVersions EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<AttachmentVersion> AttachmentVersions
+        public System.Data.Entity.Core.Objects.ObjectSet<AttachmentVersion> AttachmentVersions
         {
             get
             {
@@ -623,7 +623,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ProjectAttachments EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ProjectAttachment> ProjectAttachments
+        public System.Data.Entity.Core.Objects.ObjectSet<ProjectAttachment> ProjectAttachments
         {
             get
             {
@@ -634,7 +634,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ProjectAttachmentFolders EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ProjectAttachmentFolder> ProjectAttachmentFolders
+        public System.Data.Entity.Core.Objects.ObjectSet<ProjectAttachmentFolder> ProjectAttachmentFolders
         {
             get
             {
@@ -645,7 +645,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ProjectAttachmentsView EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ProjectAttachmentView> ProjectAttachmentsView
+        public System.Data.Entity.Core.Objects.ObjectSet<ProjectAttachmentView> ProjectAttachmentsView
         {
             get
             {
@@ -656,7 +656,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ProjectAttachmentFoldersHierarchyView EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ProjectAttachmentFolderHierarchyView> ProjectAttachmentFoldersHierarchyView
+        public System.Data.Entity.Core.Objects.ObjectSet<ProjectAttachmentFolderHierarchyView> ProjectAttachmentFoldersHierarchyView
         {
             get
             {
@@ -669,7 +669,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the AttachmentVersionsView EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<AttachmentVersionView> AttachmentVersionsView
+        public System.Data.Entity.Core.Objects.ObjectSet<AttachmentVersionView> AttachmentVersionsView
         {
             get
             {
@@ -680,7 +680,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ReleaseDiscussions EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ReleaseDiscussion> ReleaseDiscussions
+        public System.Data.Entity.Core.Objects.ObjectSet<ReleaseDiscussion> ReleaseDiscussions
         {
             get
             {
@@ -691,7 +691,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the RequirementDiscussions EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<RequirementDiscussion> RequirementDiscussions
+        public System.Data.Entity.Core.Objects.ObjectSet<RequirementDiscussion> RequirementDiscussions
         {
             get
             {
@@ -702,7 +702,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TaskDiscussions EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TaskDiscussion> TaskDiscussions
+        public System.Data.Entity.Core.Objects.ObjectSet<TaskDiscussion> TaskDiscussions
         {
             get
             {
@@ -713,7 +713,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TestCaseDiscussions EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TestCaseDiscussion> TestCaseDiscussions
+        public System.Data.Entity.Core.Objects.ObjectSet<TestCaseDiscussion> TestCaseDiscussions
         {
             get
             {
@@ -724,7 +724,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TestSetDiscussions EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TestSetDiscussion> TestSetDiscussions
+        public System.Data.Entity.Core.Objects.ObjectSet<TestSetDiscussion> TestSetDiscussions
         {
             get
             {
@@ -735,7 +735,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the HistoryChangeSets EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<HistoryChangeSet> HistoryChangeSets
+        public System.Data.Entity.Core.Objects.ObjectSet<HistoryChangeSet> HistoryChangeSets
         {
             get
             {
@@ -748,7 +748,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the HistoryChangeSetTypes EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<HistoryChangeSetType> HistoryChangeSetTypes
+        public System.Data.Entity.Core.Objects.ObjectSet<HistoryChangeSetType> HistoryChangeSetTypes
         {
             get
             {
@@ -759,7 +759,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the HistoryDetails EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<HistoryDetail> HistoryDetails
+        public System.Data.Entity.Core.Objects.ObjectSet<HistoryDetail> HistoryDetails
         {
             get
             {
@@ -770,7 +770,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the Permissions EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<Permission> Permissions
+        public System.Data.Entity.Core.Objects.ObjectSet<Permission> Permissions
         {
             get
             {
@@ -781,7 +781,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ProjectRolePermissions EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ProjectRolePermission> ProjectRolePermissions
+        public System.Data.Entity.Core.Objects.ObjectSet<ProjectRolePermission> ProjectRolePermissions
         {
             get
             {
@@ -792,7 +792,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the HistoryChangesView EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<HistoryChangeView> HistoryChangesView
+        public System.Data.Entity.Core.Objects.ObjectSet<HistoryChangeView> HistoryChangesView
         {
             get
             {
@@ -803,7 +803,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the HistoryChangeSetsView EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<HistoryChangeSetView> HistoryChangeSetsView
+        public System.Data.Entity.Core.Objects.ObjectSet<HistoryChangeSetView> HistoryChangeSetsView
         {
             get
             {
@@ -814,7 +814,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TestSteps EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TestStep> TestSteps
+        public System.Data.Entity.Core.Objects.ObjectSet<TestStep> TestSteps
         {
             get
             {
@@ -825,7 +825,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the Releases EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<Release> Releases
+        public System.Data.Entity.Core.Objects.ObjectSet<Release> Releases
         {
             get
             {
@@ -836,7 +836,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ReleaseStati EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ReleaseStatus> ReleaseStati
+        public System.Data.Entity.Core.Objects.ObjectSet<ReleaseStatus> ReleaseStati
         {
             get
             {
@@ -849,7 +849,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ReleaseTypes EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ReleaseType> ReleaseTypes
+        public System.Data.Entity.Core.Objects.ObjectSet<ReleaseType> ReleaseTypes
         {
             get
             {
@@ -860,7 +860,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ReleaseUsers EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ReleaseUser> ReleaseUsers
+        public System.Data.Entity.Core.Objects.ObjectSet<ReleaseUser> ReleaseUsers
         {
             get
             {
@@ -871,7 +871,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ReleaseWorkflows EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ReleaseWorkflow> ReleaseWorkflows
+        public System.Data.Entity.Core.Objects.ObjectSet<ReleaseWorkflow> ReleaseWorkflows
         {
             get
             {
@@ -882,7 +882,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ReleaseWorkflowCustomProperties EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ReleaseWorkflowCustomProperty> ReleaseWorkflowCustomProperties
+        public System.Data.Entity.Core.Objects.ObjectSet<ReleaseWorkflowCustomProperty> ReleaseWorkflowCustomProperties
         {
             get
             {
@@ -893,7 +893,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ReleaseWorkflowFields EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ReleaseWorkflowField> ReleaseWorkflowFields
+        public System.Data.Entity.Core.Objects.ObjectSet<ReleaseWorkflowField> ReleaseWorkflowFields
         {
             get
             {
@@ -904,7 +904,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ReleaseWorkflowTransitions EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ReleaseWorkflowTransition> ReleaseWorkflowTransitions
+        public System.Data.Entity.Core.Objects.ObjectSet<ReleaseWorkflowTransition> ReleaseWorkflowTransitions
         {
             get
             {
@@ -915,7 +915,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ReleaseWorkflowTransitionRoles EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ReleaseWorkflowTransitionRole> ReleaseWorkflowTransitionRoles
+        public System.Data.Entity.Core.Objects.ObjectSet<ReleaseWorkflowTransitionRole> ReleaseWorkflowTransitionRoles
         {
             get
             {
@@ -927,7 +927,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ReleasesView EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ReleaseView> ReleasesView
+        public System.Data.Entity.Core.Objects.ObjectSet<ReleaseView> ReleasesView
         {
             get
             {
@@ -938,7 +938,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the AutomationEngines EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<AutomationEngine> AutomationEngines
+        public System.Data.Entity.Core.Objects.ObjectSet<AutomationEngine> AutomationEngines
         {
             get
             {
@@ -949,7 +949,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the AutomationHosts EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<AutomationHost> AutomationHosts
+        public System.Data.Entity.Core.Objects.ObjectSet<AutomationHost> AutomationHosts
         {
             get
             {
@@ -961,7 +961,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TestCaseStati EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TestCaseStatus> TestCaseStati
+        public System.Data.Entity.Core.Objects.ObjectSet<TestCaseStatus> TestCaseStati
         {
             get
             {
@@ -974,7 +974,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TestCaseTypes EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TestCaseType> TestCaseTypes
+        public System.Data.Entity.Core.Objects.ObjectSet<TestCaseType> TestCaseTypes
         {
             get
             {
@@ -985,7 +985,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TestCaseWorkflows EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TestCaseWorkflow> TestCaseWorkflows
+        public System.Data.Entity.Core.Objects.ObjectSet<TestCaseWorkflow> TestCaseWorkflows
         {
             get
             {
@@ -996,7 +996,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TestCaseWorkflowCustomProperties EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TestCaseWorkflowCustomProperty> TestCaseWorkflowCustomProperties
+        public System.Data.Entity.Core.Objects.ObjectSet<TestCaseWorkflowCustomProperty> TestCaseWorkflowCustomProperties
         {
             get
             {
@@ -1007,7 +1007,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TestCaseWorkflowFields EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TestCaseWorkflowField> TestCaseWorkflowFields
+        public System.Data.Entity.Core.Objects.ObjectSet<TestCaseWorkflowField> TestCaseWorkflowFields
         {
             get
             {
@@ -1018,7 +1018,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TestCaseWorkflowTransitions EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TestCaseWorkflowTransition> TestCaseWorkflowTransitions
+        public System.Data.Entity.Core.Objects.ObjectSet<TestCaseWorkflowTransition> TestCaseWorkflowTransitions
         {
             get
             {
@@ -1029,7 +1029,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TestCaseWorkflowTransitionRoles EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TestCaseWorkflowTransitionRole> TestCaseWorkflowTransitionRoles
+        public System.Data.Entity.Core.Objects.ObjectSet<TestCaseWorkflowTransitionRole> TestCaseWorkflowTransitionRoles
         {
             get
             {
@@ -1041,7 +1041,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the ExecutionStati EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<ExecutionStatus> ExecutionStati
+        public System.Data.Entity.Core.Objects.ObjectSet<ExecutionStatus> ExecutionStati
         {
             get
             {
@@ -1054,7 +1054,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TestCases EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TestCase> TestCases
+        public System.Data.Entity.Core.Objects.ObjectSet<TestCase> TestCases
         {
             get
             {
@@ -1065,7 +1065,7 @@ namespace Branonor.ElsaLix.Common
         /// <summary>
         /// Gets the elements in the TestCaseFolders EntityType.
         /// </summary>
-        public System.Data.Objects.ObjectSet<TestCaseFolder> TestCaseFolders
+        public System.Data.Entity.Core.Objects.ObjectSet<TestCaseFolder> TestCaseFolders
         {
             get
             {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data.SqlTypes;
 using Branonor.ElsaLix.DataModel;
 using Branonor.ElsaLix.DataModel.Custom;
@@ -23,10 +23,10 @@ namespace Branonor.ElsaLix.Common
             // ObjectContext's own non-generic ExecuteFunction, which returns the number of rows
             // affected as reported by the store. It does not return any value that the procedure
             // itself produces.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Attachment_UpdateArtifactFlag",
-                artifactTypeId.HasValue ? new System.Data.Objects.ObjectParameter("ArtifactTypeId", artifactTypeId.Value) : new System.Data.Objects.ObjectParameter("ArtifactTypeId", typeof(int)),
-                artifactId.HasValue ? new System.Data.Objects.ObjectParameter("ArtifactId", artifactId.Value) : new System.Data.Objects.ObjectParameter("ArtifactId", typeof(int)),
-                hasAttachments.HasValue ? new System.Data.Objects.ObjectParameter("HasAttachments", hasAttachments.Value) : new System.Data.Objects.ObjectParameter("HasAttachments", typeof(bool)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Attachment_UpdateArtifactFlag",
+                artifactTypeId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactTypeId", artifactTypeId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactTypeId", typeof(int)),
+                artifactId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactId", artifactId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactId", typeof(int)),
+                hasAttachments.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("HasAttachments", hasAttachments.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("HasAttachments", typeof(bool)));
         }
         /// <summary>
         /// Removes the specified attachment association from an artifact.
@@ -42,11 +42,11 @@ namespace Branonor.ElsaLix.Common
             // function import in the model exactly, because a mismatch only shows up when the call
             // runs. This call sends four typed arguments. Any of them may be null, and the
             // procedure decides what a null means.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Attachment_RemoveFromArtifact",
-                artifactTypeId.HasValue ? new System.Data.Objects.ObjectParameter("ArtifactTypeId", artifactTypeId.Value) : new System.Data.Objects.ObjectParameter("ArtifactTypeId", typeof(int)),
-                artifactId.HasValue ? new System.Data.Objects.ObjectParameter("ArtifactId", artifactId.Value) : new System.Data.Objects.ObjectParameter("ArtifactId", typeof(int)),
-                attachmentId.HasValue ? new System.Data.Objects.ObjectParameter("AttachmentId", attachmentId.Value) : new System.Data.Objects.ObjectParameter("AttachmentId", typeof(int)),
-                projectId.HasValue ? new System.Data.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Objects.ObjectParameter("ProjectId", typeof(int)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Attachment_RemoveFromArtifact",
+                artifactTypeId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactTypeId", artifactTypeId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactTypeId", typeof(int)),
+                artifactId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactId", artifactId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactId", typeof(int)),
+                attachmentId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("AttachmentId", attachmentId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("AttachmentId", typeof(int)),
+                projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
         /// <summary>
         /// Deletes an attachment
@@ -58,9 +58,9 @@ namespace Branonor.ElsaLix.Common
             // This deletes by attachment id with the project id alongside it. Both arguments go
             // through as typed nulls when absent, and the return value is the store's affected-row
             // count.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Attachment_Delete",
-                attachmentId.HasValue ? new System.Data.Objects.ObjectParameter("AttachmentId", attachmentId.Value) : new System.Data.Objects.ObjectParameter("AttachmentId", typeof(int)),
-                projectId.HasValue ? new System.Data.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Objects.ObjectParameter("ProjectId", typeof(int)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Attachment_Delete",
+                attachmentId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("AttachmentId", attachmentId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("AttachmentId", typeof(int)),
+                projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
         /// <summary>
         /// Deletes the default attachment types and folders for a specific project - usually used before a project is deleted
@@ -70,8 +70,8 @@ namespace Branonor.ElsaLix.Common
         {
             // According to the summary above, this is meant to run before a project is deleted. It
             // takes only the project id.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Attachment_DeleteTypesFoldersForProject",
-                projectId.HasValue ? new System.Data.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Objects.ObjectParameter("ProjectId", typeof(int)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Attachment_DeleteTypesFoldersForProject",
+                projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
         /// <summary>
@@ -81,8 +81,8 @@ namespace Branonor.ElsaLix.Common
         public virtual int Project_DeleteProjectRole(Nullable<int> projectRoleId)
         {
             // This takes only the role id. The return value is the store's affected-row count.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteProjectRole",
-                projectRoleId.HasValue ? new System.Data.Objects.ObjectParameter("ProjectRoleId", projectRoleId.Value) : new System.Data.Objects.ObjectParameter("ProjectRoleId", typeof(int)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteProjectRole",
+                projectRoleId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectRoleId", projectRoleId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectRoleId", typeof(int)));
         }
 
         /// <summary>
@@ -93,8 +93,8 @@ namespace Branonor.ElsaLix.Common
         {
             // This is one of the per-project delete wrappers. Each takes just the project id and
             // sends a typed null int when it is absent.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteAssociations",
-                projectId.HasValue ? new System.Data.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Objects.ObjectParameter("ProjectId", typeof(int)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteAssociations",
+                projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
         /// <summary>
@@ -105,8 +105,8 @@ namespace Branonor.ElsaLix.Common
         {
             // This has the same single project id argument and the same typed-null handling as the
             // other per-project deletes.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteDataMappings",
-                projectId.HasValue ? new System.Data.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Objects.ObjectParameter("ProjectId", typeof(int)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteDataMappings",
+                projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
         /// <summary>
@@ -117,8 +117,8 @@ namespace Branonor.ElsaLix.Common
         {
             // This has the same single project id argument and the same typed-null handling as the
             // other per-project deletes.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteIncidents",
-                projectId.HasValue ? new System.Data.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Objects.ObjectParameter("ProjectId", typeof(int)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteIncidents",
+                projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
         /// <summary>
@@ -129,8 +129,8 @@ namespace Branonor.ElsaLix.Common
         {
             // This has the same single project id argument and the same typed-null handling as the
             // other per-project deletes.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteTestRuns",
-                projectId.HasValue ? new System.Data.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Objects.ObjectParameter("ProjectId", typeof(int)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteTestRuns",
+                projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
         /// <summary>
@@ -141,8 +141,8 @@ namespace Branonor.ElsaLix.Common
         {
             // This has the same single project id argument and the same typed-null handling as the
             // other per-project deletes.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteTestSets",
-                projectId.HasValue ? new System.Data.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Objects.ObjectParameter("ProjectId", typeof(int)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteTestSets",
+                projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
         /// <summary>
@@ -153,8 +153,8 @@ namespace Branonor.ElsaLix.Common
         {
             // This has the same single project id argument and the same typed-null handling as the
             // other per-project deletes.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteTestCasesTasks",
-                projectId.HasValue ? new System.Data.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Objects.ObjectParameter("ProjectId", typeof(int)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteTestCasesTasks",
+                projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
         /// <summary>
@@ -165,8 +165,8 @@ namespace Branonor.ElsaLix.Common
         {
             // This has the same single project id argument and the same typed-null handling as the
             // other per-project deletes.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteRequirements",
-                projectId.HasValue ? new System.Data.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Objects.ObjectParameter("ProjectId", typeof(int)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteRequirements",
+                projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
         /// <summary>
@@ -177,8 +177,8 @@ namespace Branonor.ElsaLix.Common
         {
             // This has the same single project id argument and the same typed-null handling as the
             // other per-project deletes.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteCustomProperties",
-                projectId.HasValue ? new System.Data.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Objects.ObjectParameter("ProjectId", typeof(int)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteCustomProperties",
+                projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
         /// <summary>
@@ -189,8 +189,8 @@ namespace Branonor.ElsaLix.Common
         {
             // This removes the project row itself. The separate Project_Delete* wrappers each take
             // the same project id, and in what order callers run them is up to the calling code.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Project_Delete",
-                projectId.HasValue ? new System.Data.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Objects.ObjectParameter("ProjectId", typeof(int)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_Delete",
+                projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
         /// <summary>
@@ -201,8 +201,8 @@ namespace Branonor.ElsaLix.Common
         {
             // This has the same single project id argument and the same typed-null handling as the
             // other per-project deletes.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteReports",
-                projectId.HasValue ? new System.Data.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Objects.ObjectParameter("ProjectId", typeof(int)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteReports",
+                projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
         /// <summary>
@@ -213,8 +213,8 @@ namespace Branonor.ElsaLix.Common
         {
             // This has the same single project id argument and the same typed-null handling as the
             // other per-project deletes.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteReleasesAutomation",
-                projectId.HasValue ? new System.Data.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Objects.ObjectParameter("ProjectId", typeof(int)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteReleasesAutomation",
+                projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
         /// <summary>
@@ -228,8 +228,8 @@ namespace Branonor.ElsaLix.Common
             // null userId is sent as a typed null int.
             return base.ExecuteFunction<ProjectViewPermission>("Project_RetrieveViewPermissions",
                 userId.HasValue?
-                    new System.Data.Objects.ObjectParameter("UserId", userId.Value) :
-                    new System.Data.Objects.ObjectParameter("UserId", typeof(int)));
+                    new System.Data.Entity.Core.Objects.ObjectParameter("UserId", userId.Value) :
+                    new System.Data.Entity.Core.Objects.ObjectParameter("UserId", typeof(int)));
         }
 
         /// <summary>
@@ -243,10 +243,10 @@ namespace Branonor.ElsaLix.Common
             // This passes artifact type, artifact id and project as typed ints, each a typed null
             // when absent. The int returned is the affected-row count reported by the store, not a
             // number of change sets.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("History_DeleteChangeSets",
-                artifactTypeId.HasValue ? new System.Data.Objects.ObjectParameter("ArtifactTypeId", artifactTypeId.Value) : new System.Data.Objects.ObjectParameter("ArtifactTypeId", typeof(int)),
-                artifactId.HasValue ? new System.Data.Objects.ObjectParameter("ArtifactId", artifactId.Value) : new System.Data.Objects.ObjectParameter("ArtifactId", typeof(int)),
-                projectId.HasValue ? new System.Data.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Objects.ObjectParameter("ProjectId", typeof(int)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("History_DeleteChangeSets",
+                artifactTypeId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactTypeId", artifactTypeId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactTypeId", typeof(int)),
+                artifactId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactId", artifactId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactId", typeof(int)),
+                projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
         #region Additional Release Procedures
@@ -484,13 +484,13 @@ namespace Branonor.ElsaLix.Common
             // Only the summary release id is needed to collapse a node. userId is passed along
             // with the project, so the collapse is applied for that user and project as the
             // procedure defines.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Release_Collapse",
-                        userId.HasValue ? new System.Data.Objects.ObjectParameter("UserId", userId.Value)
-                            : new System.Data.Objects.ObjectParameter("UserId", typeof(int)),
-                        projectId.HasValue ? new System.Data.Objects.ObjectParameter("ProjectId", projectId.Value)
-                            : new System.Data.Objects.ObjectParameter("ProjectId", typeof(int)),
-                        summaryReleaseId.HasValue ? new System.Data.Objects.ObjectParameter("SummaryReleaseId", summaryReleaseId.Value)
-                            : new System.Data.Objects.ObjectParameter("SummaryReleaseId", typeof(int)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Release_Collapse",
+                        userId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("UserId", userId.Value)
+                            : new System.Data.Entity.Core.Objects.ObjectParameter("UserId", typeof(int)),
+                        projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value)
+                            : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)),
+                        summaryReleaseId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("SummaryReleaseId", summaryReleaseId.Value)
+                            : new System.Data.Entity.Core.Objects.ObjectParameter("SummaryReleaseId", typeof(int)));
         }
 
         /// <summary>
@@ -504,13 +504,13 @@ namespace Branonor.ElsaLix.Common
             // Expand identifies the release by its indent level string rather than by its id,
             // unlike Release_Collapse, which takes a release id. A null indentLevel becomes a
             // typed null string.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Release_Expand",
-                        userId.HasValue ? new System.Data.Objects.ObjectParameter("UserId", userId.Value)
-                            : new System.Data.Objects.ObjectParameter("UserId", typeof(int)),
-                        projectId.HasValue ? new System.Data.Objects.ObjectParameter("ProjectId", projectId.Value)
-                            : new System.Data.Objects.ObjectParameter("ProjectId", typeof(int)),
-                        indentLevel != null ? new System.Data.Objects.ObjectParameter("IndentLevel", indentLevel)
-                            : new System.Data.Objects.ObjectParameter("IndentLevel", typeof(string)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Release_Expand",
+                        userId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("UserId", userId.Value)
+                            : new System.Data.Entity.Core.Objects.ObjectParameter("UserId", typeof(int)),
+                        projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value)
+                            : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)),
+                        indentLevel != null ? new System.Data.Entity.Core.Objects.ObjectParameter("IndentLevel", indentLevel)
+                            : new System.Data.Entity.Core.Objects.ObjectParameter("IndentLevel", typeof(string)));
         }
 
         /// <summary>
@@ -524,13 +524,13 @@ namespace Branonor.ElsaLix.Common
             // According to the summary above, level runs from 1 to N, or is -1 for all levels. The
             // value is forwarded without any check here, so an out-of-range level reaches the
             // procedure as it is.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Release_ExpandToLevel",
-                        userId.HasValue ? new System.Data.Objects.ObjectParameter("UserId", userId.Value)
-                            : new System.Data.Objects.ObjectParameter("UserId", typeof(int)),
-                        projectId.HasValue ? new System.Data.Objects.ObjectParameter("ProjectId", projectId.Value)
-                            : new System.Data.Objects.ObjectParameter("ProjectId", typeof(int)),
-                        level.HasValue ? new System.Data.Objects.ObjectParameter("Level", level.Value)
-                            : new System.Data.Objects.ObjectParameter("Level", typeof(int)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Release_ExpandToLevel",
+                        userId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("UserId", userId.Value)
+                            : new System.Data.Entity.Core.Objects.ObjectParameter("UserId", typeof(int)),
+                        projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value)
+                            : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)),
+                        level.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("Level", level.Value)
+                            : new System.Data.Entity.Core.Objects.ObjectParameter("Level", typeof(int)));
         }
 
         /// <summary>
@@ -541,8 +541,8 @@ namespace Branonor.ElsaLix.Common
         {
             // The only argument is the user id, and the delete applies to that user's navigation
             // data.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Release_DeleteNavigationData",
-                userId.HasValue ? new System.Data.Objects.ObjectParameter("UserId", userId.Value) : new System.Data.Objects.ObjectParameter("UserId", typeof(int)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Release_DeleteNavigationData",
+                userId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("UserId", userId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("UserId", typeof(int)));
         }
 
         /// <summary>
@@ -552,8 +552,8 @@ namespace Branonor.ElsaLix.Common
         public virtual int Release_Delete(Nullable<int> releaseId)
         {
             // The release id is the only argument. A null release id is sent as a typed null int.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Release_Delete",
-                releaseId.HasValue ? new System.Data.Objects.ObjectParameter("ReleaseId", releaseId.Value) : new System.Data.Objects.ObjectParameter("ReleaseId", typeof(int)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Release_Delete",
+                releaseId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ReleaseId", releaseId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ReleaseId", typeof(int)));
         }
 
         /// <summary>
@@ -565,11 +565,11 @@ namespace Branonor.ElsaLix.Common
         {
             // The project and release ids are both forwarded. The return value is the store's
             // affected-row count, not a test status.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Release_RefreshTestStatus",
-                        projectId.HasValue ? new System.Data.Objects.ObjectParameter("ProjectId", projectId.Value)
-                            : new System.Data.Objects.ObjectParameter("ProjectId", typeof(int)),
-                        releaseId.HasValue ? new System.Data.Objects.ObjectParameter("ReleaseId", releaseId.Value)
-                            : new System.Data.Objects.ObjectParameter("ReleaseId", typeof(int)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Release_RefreshTestStatus",
+                        projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value)
+                            : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)),
+                        releaseId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ReleaseId", releaseId.Value)
+                            : new System.Data.Entity.Core.Objects.ObjectParameter("ReleaseId", typeof(int)));
         }
 
         /// <summary>
@@ -586,19 +586,19 @@ namespace Branonor.ElsaLix.Common
             // There are six arguments, each passed as its own typed null when absent. The three
             // flags are separate nullable bools, so passing null for one is different from passing
             // false for it.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Release_UpdatePositional",
-                        releaseId.HasValue ? new System.Data.Objects.ObjectParameter("ReleaseId", releaseId.Value)
-                            : new System.Data.Objects.ObjectParameter("ReleaseId", typeof(int)),
-                        userId.HasValue ? new System.Data.Objects.ObjectParameter("UserId", userId.Value)
-                            : new System.Data.Objects.ObjectParameter("UserId", typeof(int)),
-                        isExpanded.HasValue ? new System.Data.Objects.ObjectParameter("IsExpanded", isExpanded.Value)
-                            : new System.Data.Objects.ObjectParameter("IsExpanded", typeof(bool)),
-                        isVisible.HasValue ? new System.Data.Objects.ObjectParameter("IsVisible", isVisible.Value)
-                            : new System.Data.Objects.ObjectParameter("IsVisible", typeof(bool)),
-                        isSummary.HasValue ? new System.Data.Objects.ObjectParameter("IsSummary", isSummary.Value)
-                            : new System.Data.Objects.ObjectParameter("IsSummary", typeof(bool)),
-                        indentLevel != null ? new System.Data.Objects.ObjectParameter("IndentLevel", indentLevel)
-                            : new System.Data.Objects.ObjectParameter("IndentLevel", typeof(string)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Release_UpdatePositional",
+                        releaseId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ReleaseId", releaseId.Value)
+                            : new System.Data.Entity.Core.Objects.ObjectParameter("ReleaseId", typeof(int)),
+                        userId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("UserId", userId.Value)
+                            : new System.Data.Entity.Core.Objects.ObjectParameter("UserId", typeof(int)),
+                        isExpanded.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("IsExpanded", isExpanded.Value)
+                            : new System.Data.Entity.Core.Objects.ObjectParameter("IsExpanded", typeof(bool)),
+                        isVisible.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("IsVisible", isVisible.Value)
+                            : new System.Data.Entity.Core.Objects.ObjectParameter("IsVisible", typeof(bool)),
+                        isSummary.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("IsSummary", isSummary.Value)
+                            : new System.Data.Entity.Core.Objects.ObjectParameter("IsSummary", typeof(bool)),
+                        indentLevel != null ? new System.Data.Entity.Core.Objects.ObjectParameter("IndentLevel", indentLevel)
+                            : new System.Data.Entity.Core.Objects.ObjectParameter("IndentLevel", typeof(string)));
         }
 
         /// <summary>
@@ -609,11 +609,11 @@ namespace Branonor.ElsaLix.Common
         public virtual int Release_SaveTestCoverageDelete(Nullable<int> releaseId, Nullable<int> testCaseId)
         {
             // The coverage row is identified by the release id together with the test case id.
-            return ((System.Data.Objects.ObjectContext)this).ExecuteFunction("Release_SaveTestCoverageDelete",
-                        releaseId.HasValue ? new System.Data.Objects.ObjectParameter("ReleaseId", releaseId.Value)
-                            : new System.Data.Objects.ObjectParameter("ReleaseId", typeof(int)),
-                        testCaseId.HasValue ? new System.Data.Objects.ObjectParameter("TestCaseId", testCaseId.Value)
-                            : new System.Data.Objects.ObjectParameter("TestCaseId", typeof(int)));
+            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Release_SaveTestCoverageDelete",
+                        releaseId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ReleaseId", releaseId.Value)
+                            : new System.Data.Entity.Core.Objects.ObjectParameter("ReleaseId", typeof(int)),
+                        testCaseId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("TestCaseId", testCaseId.Value)
+                            : new System.Data.Entity.Core.Objects.ObjectParameter("TestCaseId", typeof(int)));
         }
 
         #endregion Additional Release Procedures

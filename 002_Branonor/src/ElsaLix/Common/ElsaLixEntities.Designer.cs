@@ -1,8 +1,8 @@
 using System;
-using System.Data.EntityClient;
-using System.Data.Objects;
+using System.Data.Entity.Core.EntityClient;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Xml.Serialization;
 using Branonor.ElsaLix.DataModel;
 
@@ -10,7 +10,7 @@ namespace Branonor.ElsaLix.Common
 {
     #region Contexts
     
-    public partial class ElsaLixEntities : global::System.Data.Objects.ObjectContext
+    public partial class ElsaLixEntities : global::System.Data.Entity.Core.Objects.ObjectContext
     {
     	
         /// <summary>

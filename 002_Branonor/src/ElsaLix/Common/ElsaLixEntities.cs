@@ -7,8 +7,8 @@
 // </auto-generated>
 //------------------------------------------------------------------------------
 
-using System.Data.Objects;
-using System.Data.EntityClient;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.EntityClient;
 using System.ComponentModel;
 using System.Xml.Serialization;
 

@@ -1,0 +1,279 @@
+using System;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+
+namespace Branonor.ElsaLix.DataModel
+{
+    [DataContract(IsReference = true)]
+    [KnownType(typeof(TestRun))]
+    [KnownType(typeof(TestSet))]
+    public class AutomationHost : Entity, IObjectWithChangeTracker, INotifyPropertyChanged
+    {
+        #region Primitive Properties
+
+        [DataMember]
+        public int AutomationHostId
+        {
+            get { return _automationHostId; }
+            set
+            {
+                if (_automationHostId != value)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
+                    {
+                        throw new InvalidOperationException("The property 'AutomationHostId' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
+                    }
+                    _automationHostId = value;
+                    OnPropertyChanged("AutomationHostId");
+                }
+            }
+        }
+        private int _automationHostId;
+
+        #endregion
+
+        #region Navigation Properties
+
+        [DataMember]
+        public TrackableCollection<TestRun> TestRuns
+        {
+            get
+            {
+                if (_testRuns == null)
+                {
+                    _testRuns = new TrackableCollection<TestRun>();
+                    _testRuns.CollectionChanged += FixupTestRuns;
+                }
+                return _testRuns;
+            }
+            set
+            {
+                if (!ReferenceEquals(_testRuns, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_testRuns != null)
+                    {
+                        _testRuns.CollectionChanged -= FixupTestRuns;
+                    }
+                    _testRuns = value;
+                    if (_testRuns != null)
+                    {
+                        _testRuns.CollectionChanged += FixupTestRuns;
+                    }
+                    OnNavigationPropertyChanged("TestRuns");
+                }
+            }
+        }
+        private TrackableCollection<TestRun> _testRuns;
+
+        [DataMember]
+        public TrackableCollection<TestSet> TestSets
+        {
+            get
+            {
+                if (_testSets == null)
+                {
+                    _testSets = new TrackableCollection<TestSet>();
+                    _testSets.CollectionChanged += FixupTestSets;
+                }
+                return _testSets;
+            }
+            set
+            {
+                if (!ReferenceEquals(_testSets, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_testSets != null)
+                    {
+                        _testSets.CollectionChanged -= FixupTestSets;
+                    }
+                    _testSets = value;
+                    if (_testSets != null)
+                    {
+                        _testSets.CollectionChanged += FixupTestSets;
+                    }
+                    OnNavigationPropertyChanged("TestSets");
+                }
+            }
+        }
+        private TrackableCollection<TestSet> _testSets;
+
+        #endregion
+
+        #region ChangeTracking
+
+        protected virtual void OnPropertyChanged(string propertyName)
+        {
+            if (ChangeTracker.State != ObjectState.Added && ChangeTracker.State != ObjectState.Deleted)
+            {
+                ChangeTracker.State = ObjectState.Modified;
+            }
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        protected virtual void OnNavigationPropertyChanged(string propertyName)
+        {
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged
+        {
+            add { _propertyChanged += value; }
+            remove { _propertyChanged -= value; }
+        }
+        private event PropertyChangedEventHandler _propertyChanged;
+
+        [DataMember]
+        public ObjectChangeTracker ChangeTracker
+        {
+            get
+            {
+                if (_changeTracker == null)
+                {
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+                return _changeTracker;
+            }
+            set
+            {
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                }
+                _changeTracker = value;
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+            }
+        }
+        private ObjectChangeTracker _changeTracker;
+
+        private void HandleObjectStateChanging(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted)
+            {
+                ClearNavigationProperties();
+            }
+        }
+
+        protected bool IsDeserializing { get; private set; }
+
+        [OnDeserializing]
+        public void OnDeserializingMethod(StreamingContext context)
+        {
+            IsDeserializing = true;
+        }
+
+        [OnDeserialized]
+        public void OnDeserializedMethod(StreamingContext context)
+        {
+            IsDeserializing = false;
+            ChangeTracker.ChangeTrackingEnabled = true;
+        }
+
+        protected virtual void ClearNavigationProperties()
+        {
+            TestRuns.Clear();
+            TestSets.Clear();
+        }
+
+        #endregion
+
+        #region Association Fixup
+
+        private void FixupTestRuns(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+
+            if (e.NewItems != null)
+            {
+                foreach (TestRun item in e.NewItems)
+                {
+                    item.AutomationHost = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("TestRuns", item);
+                    }
+                }
+            }
+
+            if (e.OldItems != null)
+            {
+                foreach (TestRun item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.AutomationHost, this))
+                    {
+                        item.AutomationHost = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("TestRuns", item);
+                    }
+                }
+            }
+        }
+
+        private void FixupTestSets(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+
+            if (e.NewItems != null)
+            {
+                foreach (TestSet item in e.NewItems)
+                {
+                    item.AutomationHost = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("TestSets", item);
+                    }
+                }
+            }
+
+            if (e.OldItems != null)
+            {
+                foreach (TestSet item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.AutomationHost, this))
+                    {
+                        item.AutomationHost = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("TestSets", item);
+                    }
+                }
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,203 @@
+using System;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+
+namespace Branonor.ElsaLix.DataModel
+{
+    [DataContract(IsReference = true)]
+    [KnownType(typeof(PluginPage))]
+    public class PluginPageType : Entity, IObjectWithChangeTracker, INotifyPropertyChanged
+    {
+        #region Primitive Properties
+
+        [DataMember]
+        public int PluginPageTypeId
+        {
+            get { return _pluginPageTypeId; }
+            set
+            {
+                if (_pluginPageTypeId != value)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
+                    {
+                        throw new InvalidOperationException("The property 'PluginPageTypeId' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
+                    }
+                    _pluginPageTypeId = value;
+                    OnPropertyChanged("PluginPageTypeId");
+                }
+            }
+        }
+        private int _pluginPageTypeId;
+
+        #endregion
+
+        #region Navigation Properties
+
+        [DataMember]
+        public TrackableCollection<PluginPage> Pages
+        {
+            get
+            {
+                if (_pages == null)
+                {
+                    _pages = new TrackableCollection<PluginPage>();
+                    _pages.CollectionChanged += FixupPages;
+                }
+                return _pages;
+            }
+            set
+            {
+                if (!ReferenceEquals(_pages, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_pages != null)
+                    {
+                        _pages.CollectionChanged -= FixupPages;
+                    }
+                    _pages = value;
+                    if (_pages != null)
+                    {
+                        _pages.CollectionChanged += FixupPages;
+                    }
+                    OnNavigationPropertyChanged("Pages");
+                }
+            }
+        }
+        private TrackableCollection<PluginPage> _pages;
+
+        #endregion
+
+        #region ChangeTracking
+
+        protected virtual void OnPropertyChanged(string propertyName)
+        {
+            if (ChangeTracker.State != ObjectState.Added && ChangeTracker.State != ObjectState.Deleted)
+            {
+                ChangeTracker.State = ObjectState.Modified;
+            }
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        protected virtual void OnNavigationPropertyChanged(string propertyName)
+        {
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged
+        {
+            add { _propertyChanged += value; }
+            remove { _propertyChanged -= value; }
+        }
+        private event PropertyChangedEventHandler _propertyChanged;
+
+        [DataMember]
+        public ObjectChangeTracker ChangeTracker
+        {
+            get
+            {
+                if (_changeTracker == null)
+                {
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+                return _changeTracker;
+            }
+            set
+            {
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                }
+                _changeTracker = value;
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+            }
+        }
+        private ObjectChangeTracker _changeTracker;
+
+        private void HandleObjectStateChanging(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted)
+            {
+                ClearNavigationProperties();
+            }
+        }
+
+        protected bool IsDeserializing { get; private set; }
+
+        [OnDeserializing]
+        public void OnDeserializingMethod(StreamingContext context)
+        {
+            IsDeserializing = true;
+        }
+
+        [OnDeserialized]
+        public void OnDeserializedMethod(StreamingContext context)
+        {
+            IsDeserializing = false;
+            ChangeTracker.ChangeTrackingEnabled = true;
+        }
+
+        protected virtual void ClearNavigationProperties()
+        {
+            Pages.Clear();
+        }
+
+        #endregion
+
+        #region Association Fixup
+
+        private void FixupPages(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+
+            if (e.NewItems != null)
+            {
+                foreach (PluginPage item in e.NewItems)
+                {
+                    item.Type = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("Pages", item);
+                    }
+                }
+            }
+
+            if (e.OldItems != null)
+            {
+                foreach (PluginPage item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.Type, this))
+                    {
+                        item.Type = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("Pages", item);
+                    }
+                }
+            }
+        }
+
+        #endregion
+    }
+}

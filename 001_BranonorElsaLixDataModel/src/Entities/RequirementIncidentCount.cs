@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace Branonor.ElsaLix.DataModel
+{
+    [DataContract(IsReference = true)]
+    public class RequirementIncidentCount
+    {
+        [DataMember] public int RequirementId { get; set; }
+        [DataMember] public int? IncidentCount { get; set; }
+    }
+}

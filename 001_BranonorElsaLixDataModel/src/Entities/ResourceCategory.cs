@@ -1,0 +1,203 @@
+using System;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+
+namespace Branonor.ElsaLix.DataModel
+{
+    [DataContract(IsReference = true)]
+    [KnownType(typeof(TimecardEntry))]
+    public class ResourceCategory : Entity, IObjectWithChangeTracker, INotifyPropertyChanged
+    {
+        #region Primitive Properties
+
+        [DataMember]
+        public int ResourceCategoryId
+        {
+            get { return _resourceCategoryId; }
+            set
+            {
+                if (_resourceCategoryId != value)
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
+                    {
+                        throw new InvalidOperationException("The property 'ResourceCategoryId' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
+                    }
+                    _resourceCategoryId = value;
+                    OnPropertyChanged("ResourceCategoryId");
+                }
+            }
+        }
+        private int _resourceCategoryId;
+
+        #endregion
+
+        #region Navigation Properties
+
+        [DataMember]
+        public TrackableCollection<TimecardEntry> TimecardEntries
+        {
+            get
+            {
+                if (_timecardEntries == null)
+                {
+                    _timecardEntries = new TrackableCollection<TimecardEntry>();
+                    _timecardEntries.CollectionChanged += FixupTimecardEntries;
+                }
+                return _timecardEntries;
+            }
+            set
+            {
+                if (!ReferenceEquals(_timecardEntries, value))
+                {
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        throw new InvalidOperationException("Cannot set the FixupChangeTrackingCollection when ChangeTracking is enabled");
+                    }
+                    if (_timecardEntries != null)
+                    {
+                        _timecardEntries.CollectionChanged -= FixupTimecardEntries;
+                    }
+                    _timecardEntries = value;
+                    if (_timecardEntries != null)
+                    {
+                        _timecardEntries.CollectionChanged += FixupTimecardEntries;
+                    }
+                    OnNavigationPropertyChanged("TimecardEntries");
+                }
+            }
+        }
+        private TrackableCollection<TimecardEntry> _timecardEntries;
+
+        #endregion
+
+        #region ChangeTracking
+
+        protected virtual void OnPropertyChanged(string propertyName)
+        {
+            if (ChangeTracker.State != ObjectState.Added && ChangeTracker.State != ObjectState.Deleted)
+            {
+                ChangeTracker.State = ObjectState.Modified;
+            }
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        protected virtual void OnNavigationPropertyChanged(string propertyName)
+        {
+            if (_propertyChanged != null)
+            {
+                _propertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+
+        event PropertyChangedEventHandler INotifyPropertyChanged.PropertyChanged
+        {
+            add { _propertyChanged += value; }
+            remove { _propertyChanged -= value; }
+        }
+        private event PropertyChangedEventHandler _propertyChanged;
+
+        [DataMember]
+        public ObjectChangeTracker ChangeTracker
+        {
+            get
+            {
+                if (_changeTracker == null)
+                {
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+                return _changeTracker;
+            }
+            set
+            {
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                }
+                _changeTracker = value;
+                if (_changeTracker != null)
+                {
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                }
+            }
+        }
+        private ObjectChangeTracker _changeTracker;
+
+        private void HandleObjectStateChanging(object sender, ObjectStateChangingEventArgs e)
+        {
+            if (e.NewState == ObjectState.Deleted)
+            {
+                ClearNavigationProperties();
+            }
+        }
+
+        protected bool IsDeserializing { get; private set; }
+
+        [OnDeserializing]
+        public void OnDeserializingMethod(StreamingContext context)
+        {
+            IsDeserializing = true;
+        }
+
+        [OnDeserialized]
+        public void OnDeserializedMethod(StreamingContext context)
+        {
+            IsDeserializing = false;
+            ChangeTracker.ChangeTrackingEnabled = true;
+        }
+
+        protected virtual void ClearNavigationProperties()
+        {
+            TimecardEntries.Clear();
+        }
+
+        #endregion
+
+        #region Association Fixup
+
+        private void FixupTimecardEntries(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+
+            if (e.NewItems != null)
+            {
+                foreach (TimecardEntry item in e.NewItems)
+                {
+                    item.ResourceCategory = this;
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        if (!item.ChangeTracker.ChangeTrackingEnabled)
+                        {
+                            item.StartTracking();
+                        }
+                        ChangeTracker.RecordAdditionToCollectionProperties("TimecardEntries", item);
+                    }
+                }
+            }
+
+            if (e.OldItems != null)
+            {
+                foreach (TimecardEntry item in e.OldItems)
+                {
+                    if (ReferenceEquals(item.ResourceCategory, this))
+                    {
+                        item.ResourceCategory = null;
+                    }
+                    if (ChangeTracker.ChangeTrackingEnabled)
+                    {
+                        ChangeTracker.RecordRemovalFromCollectionProperties("TimecardEntries", item);
+                    }
+                }
+            }
+        }
+
+        #endregion
+    }
+}

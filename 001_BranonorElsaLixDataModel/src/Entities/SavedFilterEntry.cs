@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+
+namespace Branonor.ElsaLix.DataModel
+{
+    [DataContract(IsReference = true)]
+    public class SavedFilterEntry
+    {
+        [DataMember] public int SavedFilterEntryId { get; set; }
+    }
+}
