@@ -228,20 +228,15 @@ namespace Branonor.Tests
             Assert.Equal("x", systemValues.Clone().Custom_30);
         }
 
-        /// <summary>No model class derives from DiscussionBase yet; a caller's discussion does.</summary>
-        private class Discussion : DiscussionBase
-        {
-            public DataModelUser Creator { get; set; }
-        }
-
         [Fact]
         public void DiscussionBase_CreatorNameComesFromTheCreatorsProfile()
         {
-            var discussion = new Discussion();
+            var discussion = new RiskDiscussion();
             Assert.Null(discussion.CreatorName);
-            discussion.Creator = new DataModelUser();
+            var user = new DataModelUser();
+            user.RiskDiscussions.Add(discussion);
             Assert.Null(discussion.CreatorName);
-            discussion.Creator.Profile = new UserProfile { FirstName = "Ada", LastName = "Lovelace" };
+            user.Profile = new UserProfile { FirstName = "Ada", LastName = "Lovelace" };
             Assert.Equal("Ada Lovelace", discussion.CreatorName);
         }
     }

@@ -2,6 +2,7 @@ namespace Branonor.ElsaLix.DataModel
 {
     //This extra class is added to provide access to the CreatorName field without having
     //to specify the join to userprofile and the ProjectId to pull only appropriate data
+    [System.Runtime.Serialization.DataContract(IsReference = true)]
     public class DiscussionBase : Entity
     {
         #region Helper Properties (Not Saved to DB)

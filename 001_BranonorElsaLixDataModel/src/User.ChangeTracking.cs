@@ -432,27 +432,27 @@ namespace Branonor.ElsaLix.DataModel
 
         private void FixupReleaseDiscussions(object sender, NotifyCollectionChangedEventArgs e)
         {
-            FixupCollection<ReleaseDiscussion>(e, "ReleaseDiscussions");
+            FixupCollection<ReleaseDiscussion>(e, "ReleaseDiscussions", i => i.Creator, (i, u) => i.Creator = u);
         }
 
         private void FixupRequirementDiscussions(object sender, NotifyCollectionChangedEventArgs e)
         {
-            FixupCollection<RequirementDiscussion>(e, "RequirementDiscussions");
+            FixupCollection<RequirementDiscussion>(e, "RequirementDiscussions", i => i.Creator, (i, u) => i.Creator = u);
         }
 
         private void FixupTaskDiscussions(object sender, NotifyCollectionChangedEventArgs e)
         {
-            FixupCollection<TaskDiscussion>(e, "TaskDiscussions");
+            FixupCollection<TaskDiscussion>(e, "TaskDiscussions", i => i.Creator, (i, u) => i.Creator = u);
         }
 
         private void FixupTestCaseDiscussions(object sender, NotifyCollectionChangedEventArgs e)
         {
-            FixupCollection<TestCaseDiscussion>(e, "TestCaseDiscussions");
+            FixupCollection<TestCaseDiscussion>(e, "TestCaseDiscussions", i => i.Creator, (i, u) => i.Creator = u);
         }
 
         private void FixupTestSetDiscussions(object sender, NotifyCollectionChangedEventArgs e)
         {
-            FixupCollection<TestSetDiscussion>(e, "TestSetDiscussions");
+            FixupCollection<TestSetDiscussion>(e, "TestSetDiscussions", i => i.Creator, (i, u) => i.Creator = u);
         }
 
         private void FixupHistoryChangeSets(object sender, NotifyCollectionChangedEventArgs e)
@@ -527,7 +527,7 @@ namespace Branonor.ElsaLix.DataModel
 
         private void FixupDocumentDiscussions(object sender, NotifyCollectionChangedEventArgs e)
         {
-            FixupCollection<DocumentDiscussion>(e, "DocumentDiscussions");
+            FixupCollection<DocumentDiscussion>(e, "DocumentDiscussions", i => i.Creator, (i, u) => i.Creator = u);
         }
 
         private void FixupActualAllocations(object sender, NotifyCollectionChangedEventArgs e)
@@ -552,7 +552,7 @@ namespace Branonor.ElsaLix.DataModel
 
         private void FixupRiskDiscussions(object sender, NotifyCollectionChangedEventArgs e)
         {
-            FixupCollection<RiskDiscussion>(e, "RiskDiscussions");
+            FixupCollection<RiskDiscussion>(e, "RiskDiscussions", i => i.Creator, (i, u) => i.Creator = u);
         }
 
         private void FixupTimecardEntries(object sender, NotifyCollectionChangedEventArgs e)

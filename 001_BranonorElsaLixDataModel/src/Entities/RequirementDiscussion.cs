@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 
@@ -5,38 +6,39 @@ namespace Branonor.ElsaLix.DataModel
 {
     [DataContract(IsReference = true)]
     [KnownType(typeof(Requirement))]
-    public class RequirementDiscussion : Entity, IObjectWithChangeTracker, INotifyPropertyChanged
+    [KnownType(typeof(User))]
+    public class RequirementDiscussion : DiscussionBase, IDiscussion, IObjectWithChangeTracker, INotifyPropertyChanged
     {
         #region Primitive Properties
 
         [DataMember]
-        public int RequirementDiscussionId
+        public int DiscussionId
         {
-            get { return _requirementDiscussionId; }
+            get { return _discussionId; }
             set
             {
-                if (_requirementDiscussionId != value)
+                if (_discussionId != value)
                 {
                     if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
                     {
-                        throw new System.InvalidOperationException("The property 'RequirementDiscussionId' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
+                        throw new System.InvalidOperationException("The property 'DiscussionId' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
                     }
-                    _requirementDiscussionId = value;
-                    OnPropertyChanged("RequirementDiscussionId");
+                    _discussionId = value;
+                    OnPropertyChanged("DiscussionId");
                 }
             }
         }
-        private int _requirementDiscussionId;
+        private int _discussionId;
 
         [DataMember]
-        public int RequirementId
+        public int ArtifactId
         {
-            get { return _requirementId; }
+            get { return _artifactId; }
             set
             {
-                if (_requirementId != value)
+                if (_artifactId != value)
                 {
-                    ChangeTracker.RecordOriginalValue("RequirementId", _requirementId);
+                    ChangeTracker.RecordOriginalValue("ArtifactId", _artifactId);
                     if (!IsDeserializing)
                     {
                         if (Requirement != null && Requirement.RequirementId != value)
@@ -44,12 +46,99 @@ namespace Branonor.ElsaLix.DataModel
                             Requirement = null;
                         }
                     }
-                    _requirementId = value;
-                    OnPropertyChanged("RequirementId");
+                    _artifactId = value;
+                    OnPropertyChanged("ArtifactId");
                 }
             }
         }
-        private int _requirementId;
+        private int _artifactId;
+
+        [DataMember]
+        public int CreatorId
+        {
+            get { return _creatorId; }
+            set
+            {
+                if (_creatorId != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CreatorId", _creatorId);
+                    if (!IsDeserializing)
+                    {
+                        if (Creator != null && Creator.UserId != value)
+                        {
+                            Creator = null;
+                        }
+                    }
+                    _creatorId = value;
+                    OnPropertyChanged("CreatorId");
+                }
+            }
+        }
+        private int _creatorId;
+
+        [DataMember]
+        public DateTime CreationDate
+        {
+            get { return _creationDate; }
+            set
+            {
+                if (_creationDate != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CreationDate", _creationDate);
+                    _creationDate = value;
+                    OnPropertyChanged("CreationDate");
+                }
+            }
+        }
+        private DateTime _creationDate;
+
+        [DataMember]
+        public string Text
+        {
+            get { return _text; }
+            set
+            {
+                if (_text != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Text", _text);
+                    _text = value;
+                    OnPropertyChanged("Text");
+                }
+            }
+        }
+        private string _text;
+
+        [DataMember]
+        public bool IsDeleted
+        {
+            get { return _isDeleted; }
+            set
+            {
+                if (_isDeleted != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IsDeleted", _isDeleted);
+                    _isDeleted = value;
+                    OnPropertyChanged("IsDeleted");
+                }
+            }
+        }
+        private bool _isDeleted;
+
+        [DataMember]
+        public bool IsPermanent
+        {
+            get { return _isPermanent; }
+            set
+            {
+                if (_isPermanent != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IsPermanent", _isPermanent);
+                    _isPermanent = value;
+                    OnPropertyChanged("IsPermanent");
+                }
+            }
+        }
+        private bool _isPermanent;
 
         #endregion
 
@@ -71,6 +160,23 @@ namespace Branonor.ElsaLix.DataModel
             }
         }
         private Requirement _requirement;
+
+        [DataMember]
+        public User Creator
+        {
+            get { return _creator; }
+            set
+            {
+                if (!ReferenceEquals(_creator, value))
+                {
+                    var previousValue = _creator;
+                    _creator = value;
+                    FixupCreator(previousValue);
+                    OnNavigationPropertyChanged("Creator");
+                }
+            }
+        }
+        private User _creator;
 
         #endregion
 
@@ -156,6 +262,7 @@ namespace Branonor.ElsaLix.DataModel
         protected virtual void ClearNavigationProperties()
         {
             Requirement = null;
+            Creator = null;
         }
 
         #endregion
@@ -180,9 +287,9 @@ namespace Branonor.ElsaLix.DataModel
                 {
                     Requirement.Discussions.Add(this);
                 }
-                if (RequirementId != Requirement.RequirementId)
+                if (ArtifactId != Requirement.RequirementId)
                 {
-                    RequirementId = Requirement.RequirementId;
+                    ArtifactId = Requirement.RequirementId;
                 }
             }
             if (ChangeTracker.ChangeTrackingEnabled)
@@ -199,6 +306,47 @@ namespace Branonor.ElsaLix.DataModel
                 if (Requirement != null && !Requirement.ChangeTracker.ChangeTrackingEnabled)
                 {
                     Requirement.StartTracking();
+                }
+            }
+        }
+
+        private void FixupCreator(User previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+
+            if (previousValue != null && previousValue.RequirementDiscussions.Contains(this))
+            {
+                previousValue.RequirementDiscussions.Remove(this);
+            }
+
+            if (Creator != null)
+            {
+                if (!Creator.RequirementDiscussions.Contains(this))
+                {
+                    Creator.RequirementDiscussions.Add(this);
+                }
+                if (CreatorId != Creator.UserId)
+                {
+                    CreatorId = Creator.UserId;
+                }
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Creator")
+                    && ReferenceEquals(ChangeTracker.OriginalValues["Creator"], Creator))
+                {
+                    ChangeTracker.OriginalValues.Remove("Creator");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Creator", previousValue);
+                }
+                if (Creator != null && !Creator.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Creator.StartTracking();
                 }
             }
         }

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 
@@ -5,38 +6,39 @@ namespace Branonor.ElsaLix.DataModel
 {
     [DataContract(IsReference = true)]
     [KnownType(typeof(Risk))]
-    public class RiskDiscussion : Entity, IObjectWithChangeTracker, INotifyPropertyChanged
+    [KnownType(typeof(User))]
+    public class RiskDiscussion : DiscussionBase, IDiscussion, IObjectWithChangeTracker, INotifyPropertyChanged
     {
         #region Primitive Properties
 
         [DataMember]
-        public int RiskDiscussionId
+        public int DiscussionId
         {
-            get { return _riskDiscussionId; }
+            get { return _discussionId; }
             set
             {
-                if (_riskDiscussionId != value)
+                if (_discussionId != value)
                 {
                     if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
                     {
-                        throw new System.InvalidOperationException("The property 'RiskDiscussionId' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
+                        throw new System.InvalidOperationException("The property 'DiscussionId' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
                     }
-                    _riskDiscussionId = value;
-                    OnPropertyChanged("RiskDiscussionId");
+                    _discussionId = value;
+                    OnPropertyChanged("DiscussionId");
                 }
             }
         }
-        private int _riskDiscussionId;
+        private int _discussionId;
 
         [DataMember]
-        public int RiskId
+        public int ArtifactId
         {
-            get { return _riskId; }
+            get { return _artifactId; }
             set
             {
-                if (_riskId != value)
+                if (_artifactId != value)
                 {
-                    ChangeTracker.RecordOriginalValue("RiskId", _riskId);
+                    ChangeTracker.RecordOriginalValue("ArtifactId", _artifactId);
                     if (!IsDeserializing)
                     {
                         if (Risk != null && Risk.RiskId != value)
@@ -44,12 +46,99 @@ namespace Branonor.ElsaLix.DataModel
                             Risk = null;
                         }
                     }
-                    _riskId = value;
-                    OnPropertyChanged("RiskId");
+                    _artifactId = value;
+                    OnPropertyChanged("ArtifactId");
                 }
             }
         }
-        private int _riskId;
+        private int _artifactId;
+
+        [DataMember]
+        public int CreatorId
+        {
+            get { return _creatorId; }
+            set
+            {
+                if (_creatorId != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CreatorId", _creatorId);
+                    if (!IsDeserializing)
+                    {
+                        if (Creator != null && Creator.UserId != value)
+                        {
+                            Creator = null;
+                        }
+                    }
+                    _creatorId = value;
+                    OnPropertyChanged("CreatorId");
+                }
+            }
+        }
+        private int _creatorId;
+
+        [DataMember]
+        public DateTime CreationDate
+        {
+            get { return _creationDate; }
+            set
+            {
+                if (_creationDate != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CreationDate", _creationDate);
+                    _creationDate = value;
+                    OnPropertyChanged("CreationDate");
+                }
+            }
+        }
+        private DateTime _creationDate;
+
+        [DataMember]
+        public string Text
+        {
+            get { return _text; }
+            set
+            {
+                if (_text != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Text", _text);
+                    _text = value;
+                    OnPropertyChanged("Text");
+                }
+            }
+        }
+        private string _text;
+
+        [DataMember]
+        public bool IsDeleted
+        {
+            get { return _isDeleted; }
+            set
+            {
+                if (_isDeleted != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IsDeleted", _isDeleted);
+                    _isDeleted = value;
+                    OnPropertyChanged("IsDeleted");
+                }
+            }
+        }
+        private bool _isDeleted;
+
+        [DataMember]
+        public bool IsPermanent
+        {
+            get { return _isPermanent; }
+            set
+            {
+                if (_isPermanent != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IsPermanent", _isPermanent);
+                    _isPermanent = value;
+                    OnPropertyChanged("IsPermanent");
+                }
+            }
+        }
+        private bool _isPermanent;
 
         #endregion
 
@@ -71,6 +160,23 @@ namespace Branonor.ElsaLix.DataModel
             }
         }
         private Risk _risk;
+
+        [DataMember]
+        public User Creator
+        {
+            get { return _creator; }
+            set
+            {
+                if (!ReferenceEquals(_creator, value))
+                {
+                    var previousValue = _creator;
+                    _creator = value;
+                    FixupCreator(previousValue);
+                    OnNavigationPropertyChanged("Creator");
+                }
+            }
+        }
+        private User _creator;
 
         #endregion
 
@@ -156,6 +262,7 @@ namespace Branonor.ElsaLix.DataModel
         protected virtual void ClearNavigationProperties()
         {
             Risk = null;
+            Creator = null;
         }
 
         #endregion
@@ -180,9 +287,9 @@ namespace Branonor.ElsaLix.DataModel
                 {
                     Risk.Discussions.Add(this);
                 }
-                if (RiskId != Risk.RiskId)
+                if (ArtifactId != Risk.RiskId)
                 {
-                    RiskId = Risk.RiskId;
+                    ArtifactId = Risk.RiskId;
                 }
             }
             if (ChangeTracker.ChangeTrackingEnabled)
@@ -199,6 +306,47 @@ namespace Branonor.ElsaLix.DataModel
                 if (Risk != null && !Risk.ChangeTracker.ChangeTrackingEnabled)
                 {
                     Risk.StartTracking();
+                }
+            }
+        }
+
+        private void FixupCreator(User previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+
+            if (previousValue != null && previousValue.RiskDiscussions.Contains(this))
+            {
+                previousValue.RiskDiscussions.Remove(this);
+            }
+
+            if (Creator != null)
+            {
+                if (!Creator.RiskDiscussions.Contains(this))
+                {
+                    Creator.RiskDiscussions.Add(this);
+                }
+                if (CreatorId != Creator.UserId)
+                {
+                    CreatorId = Creator.UserId;
+                }
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Creator")
+                    && ReferenceEquals(ChangeTracker.OriginalValues["Creator"], Creator))
+                {
+                    ChangeTracker.OriginalValues.Remove("Creator");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Creator", previousValue);
+                }
+                if (Creator != null && !Creator.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Creator.StartTracking();
                 }
             }
         }

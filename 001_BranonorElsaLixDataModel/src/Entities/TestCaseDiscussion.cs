@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 
@@ -5,38 +6,39 @@ namespace Branonor.ElsaLix.DataModel
 {
     [DataContract(IsReference = true)]
     [KnownType(typeof(TestCase))]
-    public class TestCaseDiscussion : Entity, IObjectWithChangeTracker, INotifyPropertyChanged
+    [KnownType(typeof(User))]
+    public class TestCaseDiscussion : DiscussionBase, IDiscussion, IObjectWithChangeTracker, INotifyPropertyChanged
     {
         #region Primitive Properties
 
         [DataMember]
-        public int TestCaseDiscussionId
+        public int DiscussionId
         {
-            get { return _testCaseDiscussionId; }
+            get { return _discussionId; }
             set
             {
-                if (_testCaseDiscussionId != value)
+                if (_discussionId != value)
                 {
                     if (ChangeTracker.ChangeTrackingEnabled && ChangeTracker.State != ObjectState.Added)
                     {
-                        throw new System.InvalidOperationException("The property 'TestCaseDiscussionId' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
+                        throw new System.InvalidOperationException("The property 'DiscussionId' is part of the object's key and cannot be changed. Changes to key properties can only be made when the object is not being tracked or is in the Added state.");
                     }
-                    _testCaseDiscussionId = value;
-                    OnPropertyChanged("TestCaseDiscussionId");
+                    _discussionId = value;
+                    OnPropertyChanged("DiscussionId");
                 }
             }
         }
-        private int _testCaseDiscussionId;
+        private int _discussionId;
 
         [DataMember]
-        public int TestCaseId
+        public int ArtifactId
         {
-            get { return _testCaseId; }
+            get { return _artifactId; }
             set
             {
-                if (_testCaseId != value)
+                if (_artifactId != value)
                 {
-                    ChangeTracker.RecordOriginalValue("TestCaseId", _testCaseId);
+                    ChangeTracker.RecordOriginalValue("ArtifactId", _artifactId);
                     if (!IsDeserializing)
                     {
                         if (TestCase != null && TestCase.TestCaseId != value)
@@ -44,12 +46,99 @@ namespace Branonor.ElsaLix.DataModel
                             TestCase = null;
                         }
                     }
-                    _testCaseId = value;
-                    OnPropertyChanged("TestCaseId");
+                    _artifactId = value;
+                    OnPropertyChanged("ArtifactId");
                 }
             }
         }
-        private int _testCaseId;
+        private int _artifactId;
+
+        [DataMember]
+        public int CreatorId
+        {
+            get { return _creatorId; }
+            set
+            {
+                if (_creatorId != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CreatorId", _creatorId);
+                    if (!IsDeserializing)
+                    {
+                        if (Creator != null && Creator.UserId != value)
+                        {
+                            Creator = null;
+                        }
+                    }
+                    _creatorId = value;
+                    OnPropertyChanged("CreatorId");
+                }
+            }
+        }
+        private int _creatorId;
+
+        [DataMember]
+        public DateTime CreationDate
+        {
+            get { return _creationDate; }
+            set
+            {
+                if (_creationDate != value)
+                {
+                    ChangeTracker.RecordOriginalValue("CreationDate", _creationDate);
+                    _creationDate = value;
+                    OnPropertyChanged("CreationDate");
+                }
+            }
+        }
+        private DateTime _creationDate;
+
+        [DataMember]
+        public string Text
+        {
+            get { return _text; }
+            set
+            {
+                if (_text != value)
+                {
+                    ChangeTracker.RecordOriginalValue("Text", _text);
+                    _text = value;
+                    OnPropertyChanged("Text");
+                }
+            }
+        }
+        private string _text;
+
+        [DataMember]
+        public bool IsDeleted
+        {
+            get { return _isDeleted; }
+            set
+            {
+                if (_isDeleted != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IsDeleted", _isDeleted);
+                    _isDeleted = value;
+                    OnPropertyChanged("IsDeleted");
+                }
+            }
+        }
+        private bool _isDeleted;
+
+        [DataMember]
+        public bool IsPermanent
+        {
+            get { return _isPermanent; }
+            set
+            {
+                if (_isPermanent != value)
+                {
+                    ChangeTracker.RecordOriginalValue("IsPermanent", _isPermanent);
+                    _isPermanent = value;
+                    OnPropertyChanged("IsPermanent");
+                }
+            }
+        }
+        private bool _isPermanent;
 
         #endregion
 
@@ -71,6 +160,23 @@ namespace Branonor.ElsaLix.DataModel
             }
         }
         private TestCase _testCase;
+
+        [DataMember]
+        public User Creator
+        {
+            get { return _creator; }
+            set
+            {
+                if (!ReferenceEquals(_creator, value))
+                {
+                    var previousValue = _creator;
+                    _creator = value;
+                    FixupCreator(previousValue);
+                    OnNavigationPropertyChanged("Creator");
+                }
+            }
+        }
+        private User _creator;
 
         #endregion
 
@@ -168,6 +274,7 @@ namespace Branonor.ElsaLix.DataModel
         protected virtual void ClearNavigationProperties()
         {
             TestCase = null;
+            Creator = null;
         }
 
         #endregion
@@ -192,9 +299,9 @@ namespace Branonor.ElsaLix.DataModel
                 {
                     TestCase.Discussions.Add(this);
                 }
-                if (TestCaseId != TestCase.TestCaseId)
+                if (ArtifactId != TestCase.TestCaseId)
                 {
-                    TestCaseId = TestCase.TestCaseId;
+                    ArtifactId = TestCase.TestCaseId;
                 }
             }
             if (ChangeTracker.ChangeTrackingEnabled)
@@ -211,6 +318,47 @@ namespace Branonor.ElsaLix.DataModel
                 if (TestCase != null && !TestCase.ChangeTracker.ChangeTrackingEnabled)
                 {
                     TestCase.StartTracking();
+                }
+            }
+        }
+
+        private void FixupCreator(User previousValue)
+        {
+            if (IsDeserializing)
+            {
+                return;
+            }
+
+            if (previousValue != null && previousValue.TestCaseDiscussions.Contains(this))
+            {
+                previousValue.TestCaseDiscussions.Remove(this);
+            }
+
+            if (Creator != null)
+            {
+                if (!Creator.TestCaseDiscussions.Contains(this))
+                {
+                    Creator.TestCaseDiscussions.Add(this);
+                }
+                if (CreatorId != Creator.UserId)
+                {
+                    CreatorId = Creator.UserId;
+                }
+            }
+            if (ChangeTracker.ChangeTrackingEnabled)
+            {
+                if (ChangeTracker.OriginalValues.ContainsKey("Creator")
+                    && ReferenceEquals(ChangeTracker.OriginalValues["Creator"], Creator))
+                {
+                    ChangeTracker.OriginalValues.Remove("Creator");
+                }
+                else
+                {
+                    ChangeTracker.RecordOriginalValue("Creator", previousValue);
+                }
+                if (Creator != null && !Creator.ChangeTracker.ChangeTrackingEnabled)
+                {
+                    Creator.StartTracking();
                 }
             }
         }
