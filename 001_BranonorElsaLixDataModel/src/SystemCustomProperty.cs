@@ -771,7 +771,7 @@ namespace Branonor.ElsaLix.DataModel
                 System.Reflection.PropertyInfo prop = entry.Value;
                 if (prop.CanRead && prop.CanWrite)
                 {
-                    if (Type.GetTypeCode(prop.PropertyType) != TypeCode.Object || Type.GetTypeCode(Nullable.GetUnderlyingType(prop.PropertyType)) != TypeCode.Object)
+                    if (Type.GetTypeCode(prop.PropertyType) != TypeCode.Object || prop.PropertyType.IsValueType)
                     {
                         clonedCustProps[entry.Key] = custProps[entry.Key];
                     }
