@@ -58,6 +58,13 @@ namespace Branonor.Tests
             // An unknown field sorts by CommonName.
             users.Sort("Office", SortDirection.Ascending);
             Assert.Same(anna, users[0]);
+            // A user with no value for the field sorts first.
+            fred.EmailAddress = "fred@example.com";
+            anna.EmailAddress = "anna@example.com";
+            users.Sort("EmailAddress", SortDirection.Ascending);
+            Assert.Equal(new[] { carl, anna, fred }, new[] { users[0], users[1], users[2] });
+            users.Sort("EmailAddress", SortDirection.Descending);
+            Assert.Equal(new[] { fred, anna, carl }, new[] { users[0], users[1], users[2] });
 
             users.Remove(carl);
             Assert.Equal(2, users.Count);

@@ -170,15 +170,14 @@ namespace Branonor.ElsaLix.Common
                 //See if we need to swap directions
                 if (sortDirection == SortDirection.Ascending)
                 {
-                    // If the left-hand user's field is null, CompareTo cannot be called and the
-                    // sort throws.
-                    return tempFieldX.CompareTo(tempFieldY);
+                    // A null field sorts before any value.
+                    return Comparer.Default.Compare(tempFieldX, tempFieldY);
                 }
                 else
                 {
                     // The operands are swapped rather than the result negated, which avoids
                     // overflow if a comparison returns Int32.MinValue.
-                    return tempFieldY.CompareTo(tempFieldX);
+                    return Comparer.Default.Compare(tempFieldY, tempFieldX);
                 }
             }
         }
