@@ -91,7 +91,7 @@ namespace Branonor.KronoDesk.Service.Common.APIClasses
 	public class Spira_ArrayOfRemoteProjects
 	{
 		[XmlElement(ElementName = "RemoteProject")]
-		List<Spira_RemoteProject> Projects { get; set; }
+		public List<Spira_RemoteProject> Projects { get; set; }
 	}
 
 	#endregion {Projects}
