@@ -159,11 +159,11 @@ namespace Branonor.Tests
         }
 
         [Fact]
-        public void Execute_ReadableErrorPage_IsLoggedWithoutTheBoilerplate_AndTheDefaultReturned()
+        public void Execute_ReadableErrorPage_IsLoggedWithoutTheBoilerplate_AndThrown()
         {
             int missing = new Random().Next(100000, int.MaxValue);
 
-            Assert.Null(spira.Document_Add(Document(missing)));
+            Assert.Equal($"'Artifact 1 #{missing} is not in project #{projectId}.'. See server logs for more details.", Assert.Throws<Exception>(() => spira.Document_Add(Document(missing))).Message);
 
             Assert.Contains($"Error received from Spira Application:{Environment.NewLine}'Artifact 1 #{missing} is not in project #{projectId}.'. See server logs for more details.", StandInFixture.Logged());
         }

@@ -392,9 +392,9 @@ namespace Branonor.KronoDesk.Service.Common.ApplicationClient
                 }
                 else if (!string.IsNullOrWhiteSpace(errorText))
                 {
-                    // A readable server message is logged but not thrown. Execution falls through
-                    // and returns whatever Data holds, which is typically the default for T.
+                    // A readable server message is logged and then thrown.
                     EvtLogger.Error(null, $"Error received from Spira Application:{Environment.NewLine}{errorText}");
+                    throw new Exception(errorText);
                 }
                 else if (response.ErrorException != null)
                 {
