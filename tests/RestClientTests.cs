@@ -294,11 +294,11 @@ namespace Branonor.Tests
         }
 
         [Fact]
-        public void Execute_ReadableErrorPage_IsLoggedWithoutTheBoilerplate_AndTheDefaultReturned()
+        public void Execute_ReadableErrorPage_IsLoggedWithoutTheBoilerplate_AndThrown()
         {
             int missing = new Random().Next(100000, int.MaxValue);
 
-            Assert.Null(krono.Ticket_Create(new Krono_RemoteTicket() { ProductId = missing }));
+            Assert.Equal($"'Product #{missing} does not exist.'. See server logs for more details.", Assert.Throws<Exception>(() => krono.Ticket_Create(new Krono_RemoteTicket() { ProductId = missing })).Message);
 
             Assert.Contains($"Error received from KronoDesk Application:{Environment.NewLine}'Product #{missing} does not exist.'. See server logs for more details.", StandInFixture.Logged());
         }

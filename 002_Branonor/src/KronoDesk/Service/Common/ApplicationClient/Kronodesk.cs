@@ -34,7 +34,7 @@ namespace Branonor.KronoDesk.Service.Common.ApplicationClient
         public List<Krono_RemoteProduct> Products_Retrieve()
         {
             // The empty list is replaced by the Execute result, so callers can still get null when
-            // the server returns an error page that is only logged.
+            // a failed response carries no readable error page.
             List<Krono_RemoteProduct> retVal = new List<Krono_RemoteProduct>();
             try
             {
@@ -346,7 +346,7 @@ namespace Branonor.KronoDesk.Service.Common.ApplicationClient
             try
             {
                 RestRequest request = GenerateRequest($"/system/email-separator", Method.Get);
-                // A null result, for example after an error page that is only logged, makes the
+                // A null result, for example after a failure with no readable error page, makes the
                 // Length access throw a NullReferenceException. That exception is then logged and
                 // rethrown below.
                 string[] temp = Execute<string[]>(request);
@@ -377,8 +377,8 @@ namespace Branonor.KronoDesk.Service.Common.ApplicationClient
             try
             {
                 RestRequest request = GenerateRequest($"/system/blocked-emails", Method.Get);
-                // As with the separators, a null array from an error page that was only logged
-                // ends in an exception that is logged and rethrown.
+                // As with the separators, a null array ends in an exception that is logged and
+                // rethrown.
                 string[] temp = Execute<string[]>(request);
                 List<string> bcTemp = new List<string>(temp.Length);
                 bcTemp.AddRange(temp);
@@ -394,7 +394,7 @@ namespace Branonor.KronoDesk.Service.Common.ApplicationClient
         /// <summary>
         /// Same rules as the Spira client. Anything other than a successful 200 is inspected. An
         /// access-denied page throws a credential exception and a 404 throws an unreachable-address
-        /// exception. Other readable error text is only logged and Data is returned. A transport
+        /// exception. Other readable error text is logged and thrown. A transport
         /// exception is logged and rethrown.
         /// </summary>
         protected override T Execute<T>(RestRequest request)
@@ -438,9 +438,8 @@ namespace Branonor.KronoDesk.Service.Common.ApplicationClient
                 }
                 else if (!string.IsNullOrWhiteSpace(errorText))
                 {
-                    // Not thrown: the caller receives Data, usually the default for T, and must
-                    // handle a null result.
                     EvtLogger.Error(null, $"Error received from KronoDesk Application:{Environment.NewLine}{errorText}");
+                    throw new Exception(errorText);
                 }
                 else if (response.ErrorException != null)
                 {
