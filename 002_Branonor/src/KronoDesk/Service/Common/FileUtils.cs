@@ -108,8 +108,8 @@ namespace Branonor.KronoDesk.Service.Common
                 // Attempt to decrypt a new-style configuration file's values
                 try
                 {
-                    EncryptionHelper EvtLoggerHelper = new EncryptionHelper();
-                    string tempText = EvtLoggerHelper.DecryptString(configFileContents);
+                    EncryptionHelper encryptionHelper = new EncryptionHelper();
+                    string tempText = encryptionHelper.DecryptString(configFileContents);
                     if (!string.IsNullOrWhiteSpace(tempText))
                     {
                         configFileContents = tempText;
@@ -190,8 +190,8 @@ namespace Branonor.KronoDesk.Service.Common
             // Create our serialized text for encryption
             string value = Newtonsoft.Json.JsonConvert.SerializeObject(settings);
             // Encrypt the serialized text
-            EncryptionHelper EvtLoggerHelper = new EncryptionHelper();
-            string configuration = EvtLoggerHelper.EncryptToString(value);
+            EncryptionHelper encryptionHelper = new EncryptionHelper();
+            string configuration = encryptionHelper.EncryptToString(value);
             // Write our encrypted serialization to file
             File.WriteAllText(fileName, configuration);
 
@@ -247,8 +247,8 @@ namespace Branonor.KronoDesk.Service.Common
                             PollInterval = 10,
                             System_Initialized = false
                         });
-                    EncryptionHelper EvtLoggerHelper = new EncryptionHelper();
-                    string configuration = EvtLoggerHelper.EncryptToString(value);
+                    EncryptionHelper encryptionHelper = new EncryptionHelper();
+                    string configuration = encryptionHelper.EncryptToString(value);
                     File.WriteAllText(fileName, configuration);
                 }
 
