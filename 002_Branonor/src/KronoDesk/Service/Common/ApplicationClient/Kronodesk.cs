@@ -303,7 +303,7 @@ namespace Branonor.KronoDesk.Service.Common.ApplicationClient
             List<Krono_RemoteDocument> retVal = new List<Krono_RemoteDocument>();
             try
             {
-                RestRequest request = GenerateRequest($"artifacts/6/{artifactId}/documents", Method.Get);
+                RestRequest request = GenerateRequest($"artifacts/{(int)Krono_ArtifactTypeEnum.Ticket}/{artifactId}/documents", Method.Get);
                 retVal = Execute<List<Krono_RemoteDocument>>(request);
             }
             catch (Exception ex)
