@@ -19,11 +19,11 @@ namespace Branonor.ElsaLix.Common
         {
             // Every wrapper here passes a missing argument as an ObjectParameter built from a type
             // rather than a value. That gives a null with a known type, so the store function
-            // receives a typed null for that argument. The cast makes the call bind to
+            // receives a typed null for that argument. The call binds to
             // ObjectContext's own non-generic ExecuteFunction, which returns the number of rows
             // affected as reported by the store. It does not return any value that the procedure
             // itself produces.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Attachment_UpdateArtifactFlag",
+            return this.ExecuteFunction("Attachment_UpdateArtifactFlag",
                 artifactTypeId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactTypeId", artifactTypeId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactTypeId", typeof(int)),
                 artifactId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactId", artifactId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactId", typeof(int)),
                 hasAttachments.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("HasAttachments", hasAttachments.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("HasAttachments", typeof(bool)));
@@ -42,7 +42,7 @@ namespace Branonor.ElsaLix.Common
             // function import in the model exactly, because a mismatch only shows up when the call
             // runs. This call sends four typed arguments. Any of them may be null, and the
             // procedure decides what a null means.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Attachment_RemoveFromArtifact",
+            return this.ExecuteFunction("Attachment_RemoveFromArtifact",
                 artifactTypeId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactTypeId", artifactTypeId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactTypeId", typeof(int)),
                 artifactId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactId", artifactId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactId", typeof(int)),
                 attachmentId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("AttachmentId", attachmentId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("AttachmentId", typeof(int)),
@@ -58,7 +58,7 @@ namespace Branonor.ElsaLix.Common
             // This deletes by attachment id with the project id alongside it. Both arguments go
             // through as typed nulls when absent, and the return value is the store's affected-row
             // count.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Attachment_Delete",
+            return this.ExecuteFunction("Attachment_Delete",
                 attachmentId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("AttachmentId", attachmentId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("AttachmentId", typeof(int)),
                 projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
@@ -70,7 +70,7 @@ namespace Branonor.ElsaLix.Common
         {
             // According to the summary above, this is meant to run before a project is deleted. It
             // takes only the project id.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Attachment_DeleteTypesFoldersForProject",
+            return this.ExecuteFunction("Attachment_DeleteTypesFoldersForProject",
                 projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
@@ -81,7 +81,7 @@ namespace Branonor.ElsaLix.Common
         public virtual int Project_DeleteProjectRole(Nullable<int> projectRoleId)
         {
             // This takes only the role id. The return value is the store's affected-row count.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteProjectRole",
+            return this.ExecuteFunction("Project_DeleteProjectRole",
                 projectRoleId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectRoleId", projectRoleId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectRoleId", typeof(int)));
         }
 
@@ -93,7 +93,7 @@ namespace Branonor.ElsaLix.Common
         {
             // This is one of the per-project delete wrappers. Each takes just the project id and
             // sends a typed null int when it is absent.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteAssociations",
+            return this.ExecuteFunction("Project_DeleteAssociations",
                 projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
@@ -105,7 +105,7 @@ namespace Branonor.ElsaLix.Common
         {
             // This has the same single project id argument and the same typed-null handling as the
             // other per-project deletes.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteDataMappings",
+            return this.ExecuteFunction("Project_DeleteDataMappings",
                 projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
@@ -117,7 +117,7 @@ namespace Branonor.ElsaLix.Common
         {
             // This has the same single project id argument and the same typed-null handling as the
             // other per-project deletes.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteIncidents",
+            return this.ExecuteFunction("Project_DeleteIncidents",
                 projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
@@ -129,7 +129,7 @@ namespace Branonor.ElsaLix.Common
         {
             // This has the same single project id argument and the same typed-null handling as the
             // other per-project deletes.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteTestRuns",
+            return this.ExecuteFunction("Project_DeleteTestRuns",
                 projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
@@ -141,7 +141,7 @@ namespace Branonor.ElsaLix.Common
         {
             // This has the same single project id argument and the same typed-null handling as the
             // other per-project deletes.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteTestSets",
+            return this.ExecuteFunction("Project_DeleteTestSets",
                 projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
@@ -153,7 +153,7 @@ namespace Branonor.ElsaLix.Common
         {
             // This has the same single project id argument and the same typed-null handling as the
             // other per-project deletes.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteTestCasesTasks",
+            return this.ExecuteFunction("Project_DeleteTestCasesTasks",
                 projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
@@ -165,7 +165,7 @@ namespace Branonor.ElsaLix.Common
         {
             // This has the same single project id argument and the same typed-null handling as the
             // other per-project deletes.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteRequirements",
+            return this.ExecuteFunction("Project_DeleteRequirements",
                 projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
@@ -177,7 +177,7 @@ namespace Branonor.ElsaLix.Common
         {
             // This has the same single project id argument and the same typed-null handling as the
             // other per-project deletes.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteCustomProperties",
+            return this.ExecuteFunction("Project_DeleteCustomProperties",
                 projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
@@ -189,7 +189,7 @@ namespace Branonor.ElsaLix.Common
         {
             // This removes the project row itself. The separate Project_Delete* wrappers each take
             // the same project id, and in what order callers run them is up to the calling code.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_Delete",
+            return this.ExecuteFunction("Project_Delete",
                 projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
@@ -201,7 +201,7 @@ namespace Branonor.ElsaLix.Common
         {
             // This has the same single project id argument and the same typed-null handling as the
             // other per-project deletes.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteReports",
+            return this.ExecuteFunction("Project_DeleteReports",
                 projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
@@ -213,7 +213,7 @@ namespace Branonor.ElsaLix.Common
         {
             // This has the same single project id argument and the same typed-null handling as the
             // other per-project deletes.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Project_DeleteReleasesAutomation",
+            return this.ExecuteFunction("Project_DeleteReleasesAutomation",
                 projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
         }
 
@@ -243,7 +243,7 @@ namespace Branonor.ElsaLix.Common
             // This passes artifact type, artifact id and project as typed ints, each a typed null
             // when absent. The int returned is the affected-row count reported by the store, not a
             // number of change sets.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("History_DeleteChangeSets",
+            return this.ExecuteFunction("History_DeleteChangeSets",
                 artifactTypeId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactTypeId", artifactTypeId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactTypeId", typeof(int)),
                 artifactId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactId", artifactId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ArtifactId", typeof(int)),
                 projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)));
@@ -484,7 +484,7 @@ namespace Branonor.ElsaLix.Common
             // Only the summary release id is needed to collapse a node. userId is passed along
             // with the project, so the collapse is applied for that user and project as the
             // procedure defines.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Release_Collapse",
+            return this.ExecuteFunction("Release_Collapse",
                         userId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("UserId", userId.Value)
                             : new System.Data.Entity.Core.Objects.ObjectParameter("UserId", typeof(int)),
                         projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value)
@@ -504,7 +504,7 @@ namespace Branonor.ElsaLix.Common
             // Expand identifies the release by its indent level string rather than by its id,
             // unlike Release_Collapse, which takes a release id. A null indentLevel becomes a
             // typed null string.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Release_Expand",
+            return this.ExecuteFunction("Release_Expand",
                         userId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("UserId", userId.Value)
                             : new System.Data.Entity.Core.Objects.ObjectParameter("UserId", typeof(int)),
                         projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value)
@@ -524,7 +524,7 @@ namespace Branonor.ElsaLix.Common
             // According to the summary above, level runs from 1 to N, or is -1 for all levels. The
             // value is forwarded without any check here, so an out-of-range level reaches the
             // procedure as it is.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Release_ExpandToLevel",
+            return this.ExecuteFunction("Release_ExpandToLevel",
                         userId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("UserId", userId.Value)
                             : new System.Data.Entity.Core.Objects.ObjectParameter("UserId", typeof(int)),
                         projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value)
@@ -541,7 +541,7 @@ namespace Branonor.ElsaLix.Common
         {
             // The only argument is the user id, and the delete applies to that user's navigation
             // data.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Release_DeleteNavigationData",
+            return this.ExecuteFunction("Release_DeleteNavigationData",
                 userId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("UserId", userId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("UserId", typeof(int)));
         }
 
@@ -552,7 +552,7 @@ namespace Branonor.ElsaLix.Common
         public virtual int Release_Delete(Nullable<int> releaseId)
         {
             // The release id is the only argument. A null release id is sent as a typed null int.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Release_Delete",
+            return this.ExecuteFunction("Release_Delete",
                 releaseId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ReleaseId", releaseId.Value) : new System.Data.Entity.Core.Objects.ObjectParameter("ReleaseId", typeof(int)));
         }
 
@@ -565,7 +565,7 @@ namespace Branonor.ElsaLix.Common
         {
             // The project and release ids are both forwarded. The return value is the store's
             // affected-row count, not a test status.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Release_RefreshTestStatus",
+            return this.ExecuteFunction("Release_RefreshTestStatus",
                         projectId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", projectId.Value)
                             : new System.Data.Entity.Core.Objects.ObjectParameter("ProjectId", typeof(int)),
                         releaseId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ReleaseId", releaseId.Value)
@@ -586,7 +586,7 @@ namespace Branonor.ElsaLix.Common
             // There are six arguments, each passed as its own typed null when absent. The three
             // flags are separate nullable bools, so passing null for one is different from passing
             // false for it.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Release_UpdatePositional",
+            return this.ExecuteFunction("Release_UpdatePositional",
                         releaseId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ReleaseId", releaseId.Value)
                             : new System.Data.Entity.Core.Objects.ObjectParameter("ReleaseId", typeof(int)),
                         userId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("UserId", userId.Value)
@@ -609,7 +609,7 @@ namespace Branonor.ElsaLix.Common
         public virtual int Release_SaveTestCoverageDelete(Nullable<int> releaseId, Nullable<int> testCaseId)
         {
             // The coverage row is identified by the release id together with the test case id.
-            return ((System.Data.Entity.Core.Objects.ObjectContext)this).ExecuteFunction("Release_SaveTestCoverageDelete",
+            return this.ExecuteFunction("Release_SaveTestCoverageDelete",
                         releaseId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("ReleaseId", releaseId.Value)
                             : new System.Data.Entity.Core.Objects.ObjectParameter("ReleaseId", typeof(int)),
                         testCaseId.HasValue ? new System.Data.Entity.Core.Objects.ObjectParameter("TestCaseId", testCaseId.Value)
