@@ -561,7 +561,7 @@ namespace Branonor.ElsaLix.DataModel {
                 // example, Status A to B records A, and B back to A removes the entry. Any other
                 // change records the previous value.
                 if (ChangeTracker.OriginalValues.ContainsKey("Status")
-                    && ((object)ChangeTracker.OriginalValues["Status"] == (object)Status))
+                    && (ChangeTracker.OriginalValues["Status"] == Status))
                 {
                     ChangeTracker.OriginalValues.Remove("Status");
                 }
@@ -608,7 +608,7 @@ namespace Branonor.ElsaLix.DataModel {
             if (ChangeTracker.ChangeTrackingEnabled)
             {
                 if (ChangeTracker.OriginalValues.ContainsKey("Submitter")
-                    && ((object)ChangeTracker.OriginalValues["Submitter"] == (object)Submitter))
+                    && (ChangeTracker.OriginalValues["Submitter"] == Submitter))
                 {
                     ChangeTracker.OriginalValues.Remove("Submitter");
                 }
@@ -660,7 +660,7 @@ namespace Branonor.ElsaLix.DataModel {
             if (ChangeTracker.ChangeTrackingEnabled)
             {
                 if (ChangeTracker.OriginalValues.ContainsKey("Approver")
-                    && ((object)ChangeTracker.OriginalValues["Approver"] == (object)Approver))
+                    && (ChangeTracker.OriginalValues["Approver"] == Approver))
                 {
                     ChangeTracker.OriginalValues.Remove("Approver");
                 }
