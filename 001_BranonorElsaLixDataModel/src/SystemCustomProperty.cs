@@ -405,30 +405,30 @@ namespace Branonor.ElsaLix.DataModel
         }
         private event System.ComponentModel.PropertyChangedEventHandler _propertyChanged;
     
-        private ObjectChangeTracker __changeTracker;
+        private ObjectChangeTracker _changeTracker;
     
         [DataMember]
         public ObjectChangeTracker ChangeTracker
         {
             get
             {
-                if (__changeTracker == null)
+                if (_changeTracker == null)
                 {
-                    __changeTracker = new ObjectChangeTracker();
-                    __changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                    _changeTracker = new ObjectChangeTracker();
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
                 }
-                return __changeTracker;
+                return _changeTracker;
             }
             set
             {
-                if (__changeTracker != null)
+                if (_changeTracker != null)
                 {
-                    __changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
+                    _changeTracker.ObjectStateChanging -= HandleObjectStateChanging;
                 }
-                __changeTracker = value;
-                if (__changeTracker != null)
+                _changeTracker = value;
+                if (_changeTracker != null)
                 {
-                    __changeTracker.ObjectStateChanging += HandleObjectStateChanging;
+                    _changeTracker.ObjectStateChanging += HandleObjectStateChanging;
                 }
             }
         }
