@@ -19,8 +19,7 @@ namespace Branonor.ElsaLix.DataModel.ReportableEntities
         {
             // Type.GetType with a name that is not assembly-qualified looks only in the calling
             // assembly and mscorlib, and returns null when no type is found.
-            Type entityType = Type.GetType(typeFullName);
-            return entityType;
+            return Type.GetType(typeFullName);
         }
 
         /// <summary>
