@@ -394,7 +394,7 @@ namespace Branonor.ElsaLix.DataModel
             {
                 // Types with no case below, and ids outside the enum, leave the prefix empty
                 // rather than throwing.
-                string actual = "";
+                string prefix = "";
 
                 // Every prefix here is two letters; these are the prefixes that appear inside
                 // ArtifactToken.
@@ -402,72 +402,72 @@ namespace Branonor.ElsaLix.DataModel
                 {
                     case Artifact.ArtifactTypeEnum.Requirement:
                         {
-                            actual = "RQ";
+                            prefix = "RQ";
                             break;
                         }
                     case Artifact.ArtifactTypeEnum.TestCase:
                         {
-                            actual = "TC";
+                            prefix = "TC";
                             break;
                         }
                     case Artifact.ArtifactTypeEnum.Incident:
                         {
-                            actual = "IN";
+                            prefix = "IN";
                             break;
                         }
                     case Artifact.ArtifactTypeEnum.Release:
                         {
-                            actual = "RL";
+                            prefix = "RL";
                             break;
                         }
                     case Artifact.ArtifactTypeEnum.TestRun:
                         {
-                            actual = "TR";
+                            prefix = "TR";
                             break;
                         }
                     case Artifact.ArtifactTypeEnum.Task:
                         {
-                            actual = "TK";
+                            prefix = "TK";
                             break;
                         }
                     case Artifact.ArtifactTypeEnum.TestStep:
                         {
-                            actual = "TS";
+                            prefix = "TS";
                             break;
                         }
                     case Artifact.ArtifactTypeEnum.TestSet:
                         {
-                            actual = "TX";
+                            prefix = "TX";
                             break;
                         }
                     case Artifact.ArtifactTypeEnum.AutomationHost:
                         {
-                            actual = "AH";
+                            prefix = "AH";
                             break;
                         }
                     case Artifact.ArtifactTypeEnum.RequirementStep:
                         {
-                            actual = "RS";
+                            prefix = "RS";
                             break;
                         }
                     case Artifact.ArtifactTypeEnum.Risk:
                         {
-                            actual = "RK";
+                            prefix = "RK";
                             break;
                         }
                     case Artifact.ArtifactTypeEnum.RiskMitigation:
                         {
-                            actual = "RM";
+                            prefix = "RM";
                             break;
                         }
                     case Artifact.ArtifactTypeEnum.Document:
                         {
-                            actual = "DC";
+                            prefix = "DC";
                             break;
                         }
                 }
 
-                return actual;
+                return prefix;
             }
         }
 
