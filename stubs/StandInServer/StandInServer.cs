@@ -1,5 +1,5 @@
 // STAND-IN SERVER, not the real applications. It stands in for the REST services of the two outside
-// applications that the clients SpiraPlan and Kronodesk (002_Branonor, KronoDesk/Service/Common/
+// applications that the clients SpiraPlan and Kronodesk (Branonor, KronoDesk/Service/Common/
 // ApplicationClient) call, which can't be had here: the test-management server (root /spira/) and
 // the help-desk server (root /kronodesk/). It answers only the paths, verbs, query parameters and
 // JSON bodies those clients send, keeps everything in memory, assigns ids and returns what was
