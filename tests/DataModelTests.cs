@@ -123,8 +123,10 @@ namespace Branonor.Tests
             user.Profile = profile;
             user.AuthoredAttachments.Add(attachment);
             user.UserContacts.Add(contact);
+            contact.EditedAttachments.Add(attachment);
             Assert.Same(user, profile.User);
             Assert.Same(user, attachment.Author);
+            Assert.Equal((4, 5), (attachment.AuthorId, attachment.EditorId));
             Assert.Contains(user, contact.UserContactsOf);
             Assert.Same(attachment, user.ChangeTracker.ObjectsAddedToCollectionProperties["AuthoredAttachments"].Single());
 

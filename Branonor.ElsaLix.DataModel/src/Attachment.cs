@@ -96,9 +96,9 @@ namespace Branonor.ElsaLix.DataModel
                 if (_authorId != value)
                 {
                     ChangeTracker.RecordOriginalValue("AuthorId", _authorId);
-                    if (!IsDeserializing && this.Editor != null && this.Editor.UserId != value)
+                    if (!IsDeserializing && this.Author != null && this.Author.UserId != value)
                     {
-                        this.Editor = null;
+                        this.Author = null;
                     }
                     _authorId = value;
                     OnPropertyChanged("AuthorId");
@@ -119,9 +119,9 @@ namespace Branonor.ElsaLix.DataModel
                 if (_editorId != value)
                 {
                     ChangeTracker.RecordOriginalValue("EditorId", _editorId);
-                    if (!IsDeserializing && this.Author != null && this.Author.UserId != value)
+                    if (!IsDeserializing && this.Editor != null && this.Editor.UserId != value)
                     {
-                        this.Author = null;
+                        this.Editor = null;
                     }
                     _editorId = value;
                     OnPropertyChanged("EditorId");
@@ -828,7 +828,7 @@ namespace Branonor.ElsaLix.DataModel
 				{
 					Author.AuthoredAttachments.Add(this);
 				}
-				EditorId = Author.UserId;
+				AuthorId = Author.UserId;
 			}
 			if (ChangeTracker.ChangeTrackingEnabled)
 			{
@@ -866,7 +866,7 @@ namespace Branonor.ElsaLix.DataModel
 				{
 					Editor.EditedAttachments.Add(this);
 				}
-				AuthorId = Editor.UserId;
+				EditorId = Editor.UserId;
 			}
 			if (ChangeTracker.ChangeTrackingEnabled)
 			{
